@@ -1,0 +1,7 @@
+using UnityEngine;
+
+public class ShaderResource : MonoBehaviour {
+	
+	public Shader[] shaderList;
+	
+}

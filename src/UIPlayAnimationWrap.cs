@@ -1,0 +1,536 @@
+using LuaInterface;
+
+public class UIPlayAnimationWrap
+{
+	public UIPlayAnimationWrap()
+	{
+	}
+
+	private static System.Type classType = typeof(UIPlayAnimation);
+
+	public static void Register(System.IntPtr L)
+	{
+		LuaScriptMgr.RegisterLib(L, "UIPlayAnimation", classType, new LuaMethod[]
+		{
+			new LuaMethod("Play", new LuaCSFunction(UIPlayAnimationWrap.Play)),
+			new LuaMethod("PlayForward", new LuaCSFunction(UIPlayAnimationWrap.PlayForward)),
+			new LuaMethod("PlayReverse", new LuaCSFunction(UIPlayAnimationWrap.PlayReverse)),
+			new LuaMethod("New", new LuaCSFunction(UIPlayAnimationWrap._CreateUIPlayAnimation)),
+			new LuaMethod("GetClassType", new LuaCSFunction(UIPlayAnimationWrap.GetClassType)),
+			new LuaMethod("__eq", new LuaCSFunction(UIPlayAnimationWrap.Lua_Eq))
+		}, new LuaField[]
+		{
+			new LuaField("current", new LuaCSFunction(UIPlayAnimationWrap.get_current), new LuaCSFunction(UIPlayAnimationWrap.set_current)),
+			new LuaField("target", new LuaCSFunction(UIPlayAnimationWrap.get_target), new LuaCSFunction(UIPlayAnimationWrap.set_target)),
+			new LuaField("animator", new LuaCSFunction(UIPlayAnimationWrap.get_animator), new LuaCSFunction(UIPlayAnimationWrap.set_animator)),
+			new LuaField("clipName", new LuaCSFunction(UIPlayAnimationWrap.get_clipName), new LuaCSFunction(UIPlayAnimationWrap.set_clipName)),
+			new LuaField("trigger", new LuaCSFunction(UIPlayAnimationWrap.get_trigger), new LuaCSFunction(UIPlayAnimationWrap.set_trigger)),
+			new LuaField("playDirection", new LuaCSFunction(UIPlayAnimationWrap.get_playDirection), new LuaCSFunction(UIPlayAnimationWrap.set_playDirection)),
+			new LuaField("resetOnPlay", new LuaCSFunction(UIPlayAnimationWrap.get_resetOnPlay), new LuaCSFunction(UIPlayAnimationWrap.set_resetOnPlay)),
+			new LuaField("clearSelection", new LuaCSFunction(UIPlayAnimationWrap.get_clearSelection), new LuaCSFunction(UIPlayAnimationWrap.set_clearSelection)),
+			new LuaField("ifDisabledOnPlay", new LuaCSFunction(UIPlayAnimationWrap.get_ifDisabledOnPlay), new LuaCSFunction(UIPlayAnimationWrap.set_ifDisabledOnPlay)),
+			new LuaField("disableWhenFinished", new LuaCSFunction(UIPlayAnimationWrap.get_disableWhenFinished), new LuaCSFunction(UIPlayAnimationWrap.set_disableWhenFinished)),
+			new LuaField("onFinished", new LuaCSFunction(UIPlayAnimationWrap.get_onFinished), new LuaCSFunction(UIPlayAnimationWrap.set_onFinished))
+		}, typeof(UnityEngine.MonoBehaviour));
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int _CreateUIPlayAnimation(System.IntPtr L)
+	{
+		LuaDLL.luaL_error(L, "UIPlayAnimation class does not have a constructor function");
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int GetClassType(System.IntPtr L)
+	{
+		LuaScriptMgr.Push(L, UIPlayAnimationWrap.classType);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_current(System.IntPtr L)
+	{
+		LuaScriptMgr.Push(L, UIPlayAnimation.current);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_target(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name target");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index target on a nil value");
+			}
+		}
+		LuaScriptMgr.Push(L, uiplayAnimation.target);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_animator(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name animator");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index animator on a nil value");
+			}
+		}
+		LuaScriptMgr.Push(L, uiplayAnimation.animator);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_clipName(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name clipName");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index clipName on a nil value");
+			}
+		}
+		LuaScriptMgr.Push(L, uiplayAnimation.clipName);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_trigger(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name trigger");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index trigger on a nil value");
+			}
+		}
+		LuaScriptMgr.Push(L, uiplayAnimation.trigger);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_playDirection(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name playDirection");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index playDirection on a nil value");
+			}
+		}
+		LuaScriptMgr.Push(L, uiplayAnimation.playDirection);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_resetOnPlay(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name resetOnPlay");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index resetOnPlay on a nil value");
+			}
+		}
+		LuaScriptMgr.Push(L, uiplayAnimation.resetOnPlay);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_clearSelection(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name clearSelection");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index clearSelection on a nil value");
+			}
+		}
+		LuaScriptMgr.Push(L, uiplayAnimation.clearSelection);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_ifDisabledOnPlay(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name ifDisabledOnPlay");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index ifDisabledOnPlay on a nil value");
+			}
+		}
+		LuaScriptMgr.Push(L, uiplayAnimation.ifDisabledOnPlay);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_disableWhenFinished(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name disableWhenFinished");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index disableWhenFinished on a nil value");
+			}
+		}
+		LuaScriptMgr.Push(L, uiplayAnimation.disableWhenFinished);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int get_onFinished(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name onFinished");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index onFinished on a nil value");
+			}
+		}
+		LuaScriptMgr.PushObject(L, uiplayAnimation.onFinished);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_current(System.IntPtr L)
+	{
+		UIPlayAnimation.current = (UIPlayAnimation)LuaScriptMgr.GetUnityObject(L, 3, typeof(UIPlayAnimation));
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_target(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name target");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index target on a nil value");
+			}
+		}
+		uiplayAnimation.target = (UnityEngine.Animation)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.Animation));
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_animator(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name animator");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index animator on a nil value");
+			}
+		}
+		uiplayAnimation.animator = (UnityEngine.Animator)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.Animator));
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_clipName(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name clipName");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index clipName on a nil value");
+			}
+		}
+		uiplayAnimation.clipName = LuaScriptMgr.GetString(L, 3);
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_trigger(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name trigger");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index trigger on a nil value");
+			}
+		}
+		uiplayAnimation.trigger = (AnimationOrTween.Trigger)((int)LuaScriptMgr.GetNetObject(L, 3, typeof(AnimationOrTween.Trigger)));
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_playDirection(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name playDirection");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index playDirection on a nil value");
+			}
+		}
+		uiplayAnimation.playDirection = (AnimationOrTween.Direction)((int)LuaScriptMgr.GetNetObject(L, 3, typeof(AnimationOrTween.Direction)));
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_resetOnPlay(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name resetOnPlay");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index resetOnPlay on a nil value");
+			}
+		}
+		uiplayAnimation.resetOnPlay = LuaScriptMgr.GetBoolean(L, 3);
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_clearSelection(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name clearSelection");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index clearSelection on a nil value");
+			}
+		}
+		uiplayAnimation.clearSelection = LuaScriptMgr.GetBoolean(L, 3);
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_ifDisabledOnPlay(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name ifDisabledOnPlay");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index ifDisabledOnPlay on a nil value");
+			}
+		}
+		uiplayAnimation.ifDisabledOnPlay = (AnimationOrTween.EnableCondition)((int)LuaScriptMgr.GetNetObject(L, 3, typeof(AnimationOrTween.EnableCondition)));
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_disableWhenFinished(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name disableWhenFinished");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index disableWhenFinished on a nil value");
+			}
+		}
+		uiplayAnimation.disableWhenFinished = (AnimationOrTween.DisableCondition)((int)LuaScriptMgr.GetNetObject(L, 3, typeof(AnimationOrTween.DisableCondition)));
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int set_onFinished(System.IntPtr L)
+	{
+		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
+		if (uiplayAnimation == null)
+		{
+			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
+			if (luaTypes == LuaTypes.LUA_TTABLE)
+			{
+				LuaDLL.luaL_error(L, "unknown member name onFinished");
+			}
+			else
+			{
+				LuaDLL.luaL_error(L, "attempt to index onFinished on a nil value");
+			}
+		}
+		uiplayAnimation.onFinished = (System.Collections.Generic.List<EventDelegate>)LuaScriptMgr.GetNetObject(L, 3, typeof(System.Collections.Generic.List<EventDelegate>));
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int Play(System.IntPtr L)
+	{
+		int count = LuaDLL.lua_gettop(L);
+		if (count == 2)
+		{
+			UIPlayAnimation uiplayAnimation = (UIPlayAnimation)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIPlayAnimation");
+			bool forward = LuaScriptMgr.GetBoolean(L, 2);
+			uiplayAnimation.Play(forward);
+			return 0;
+		}
+		if (count == 3)
+		{
+			UIPlayAnimation uiplayAnimation2 = (UIPlayAnimation)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIPlayAnimation");
+			bool forward2 = LuaScriptMgr.GetBoolean(L, 2);
+			bool resetOnPlay = LuaScriptMgr.GetBoolean(L, 3);
+			uiplayAnimation2.Play(forward2, resetOnPlay);
+			return 0;
+		}
+		LuaDLL.luaL_error(L, "invalid arguments to method: UIPlayAnimation.Play");
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int PlayForward(System.IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIPlayAnimation");
+		uiplayAnimation.PlayForward();
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int PlayReverse(System.IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIPlayAnimation");
+		uiplayAnimation.PlayReverse();
+		return 0;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	private static int Lua_Eq(System.IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		UnityEngine.Object @object = LuaScriptMgr.GetLuaObject(L, 1) as UnityEngine.Object;
+		UnityEngine.Object object2 = LuaScriptMgr.GetLuaObject(L, 2) as UnityEngine.Object;
+		bool value = @object == object2;
+		LuaScriptMgr.Push(L, value);
+		return 1;
+	}
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+using Com.Garledor.GameLib.Utils;
+
+public class WebplayerCrossPlatform : CrossPlatform
+{
+
+}
