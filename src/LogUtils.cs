@@ -1,0 +1,11 @@
+/*
+ * Logging helpers; socket threads call them too.
+ */
+using UnityEngine;
+
+public class LogUtils
+{
+    public static void Log(object message) { Debug.Log(message); }
+    public static void LogWarning(object message) { Debug.LogWarning(message); }
+    public static void LogError(object message) { Debug.LogError(message); }
+}

@@ -1,0 +1,8 @@
+/*
+ * The recommended-apps manager; StartUpCommand adds it to the GameManager object.
+ */
+using UnityEngine;
+
+public class PlatformReCommondManager : MonoBehaviour
+{
+}
