@@ -11,6 +11,8 @@ namespace SimpleFramework.Manager
     public class GameManager : MonoBehaviour
     {
         private LuaScriptMgr uluaMgr;
+        // DelegateFactory's table is static and takes one Register a process.
+        private static bool delegatesRegistered;
 
         public delegate void UncompressDelegate(string name, int count, int index);
         public delegate void UpdataDelegate(int state);
@@ -31,6 +33,11 @@ namespace SimpleFramework.Manager
         {
             uluaMgr = AppFacade.Instance.GetManager<LuaScriptMgr>("LuaScriptMgr");
             uluaMgr.Start();
+            if (!delegatesRegistered)
+            {
+                DelegateFactory.Register(uluaMgr.lua.L);
+                delegatesRegistered = true;
+            }
             string entry = Util.DataPath + "lua/" + AppConst.LuaEntry + ".lua";
             if (!File.Exists(entry))
             {
