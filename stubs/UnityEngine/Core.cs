@@ -18,7 +18,7 @@ namespace UnityEngine
         public static float timeScale { get; set; } = 1f;
         public static float fixedDeltaTime { get; set; } = 0.02f;
         public static int frameCount { get; private set; }
-        public static float realtimeSinceStartup { get { return (float)(EngineLoop.clock.Elapsed.TotalSeconds - start); } }
+        public static float realtimeSinceStartup { get { return EngineLoop.FixedStep > 0 ? time : (float)(EngineLoop.clock.Elapsed.TotalSeconds - start); } }
         public static float timeSinceLevelLoad { get { return time; } }
 
         internal static void BeginFrame(float fixedStep)

@@ -2,6 +2,7 @@
  * Starts the Lua side: takes the Lua manager that StartUpCommand registered, binds the C# types
  * to it and runs the entry script from the data folder.
  */
+using System.Collections;
 using System.IO;
 using UnityEngine;
 using LuaInterface;
@@ -27,6 +28,11 @@ namespace SimpleFramework.Manager
         void Awake()
         {
             if (Loom.Current == null) gameObject.AddComponent<Loom>();
+            // The HTTP side a scene holds: the mediator, the request pool and its GameHttp components.
+            GameObject http = new GameObject("GameHttpRequest");
+            http.AddComponent<LuaHttpMediator>();
+            GameHttpRequest request = http.AddComponent<GameHttpRequest>();
+            for (int i = 0; i < request.MaxRequestCount; i++) request.mGameHttpList.Add(http.AddComponent<GameHttp>());
         }
 
         void Start()
@@ -38,6 +44,58 @@ namespace SimpleFramework.Manager
                 DelegateFactory.Register(uluaMgr.lua.L);
                 delegatesRegistered = true;
             }
+            StartCoroutine(OnStartResource());
+        }
+
+        /// <summary>At the first start extracts the content folder, then runs the entry script and the update check.</summary>
+        IEnumerator OnStartResource()
+        {
+            if (IsFirstStart()) yield return StartCoroutine(OnExtractResource());
+            RunEntry();
+            if (AppConst.UpdateMode && updataDelegate != null) updataDelegate(1);
+            yield return StartCoroutine(OnUpdateResource());
+        }
+
+        // The first start: the data folder has no file list yet and the content folder is another one.
+        bool IsFirstStart()
+        {
+            string resPath = Util.AppContentPath();
+            return Directory.Exists(resPath) && Path.GetFullPath(resPath) != Path.GetFullPath(Util.DataPath)
+                && !File.Exists(Util.DataPath + "flist.txt");
+        }
+
+        /// <summary>Copies each content file to the data folder, one a frame, telling uncompressDelegate.</summary>
+        IEnumerator OnExtractResource()
+        {
+            string resPath = Util.AppContentPath();
+            string[] files = Directory.GetFiles(resPath, "*", SearchOption.AllDirectories);
+            yield return null;  // listeners hook on in their Start
+            for (int i = 0; i < files.Length; i++)
+            {
+                string name = Path.GetRelativePath(resPath, files[i]).Replace('\\', '/');
+                string to = Util.DataPath + name;
+                Directory.CreateDirectory(Path.GetDirectoryName(to));
+                File.Copy(files[i], to, true);
+                if (uncompressDelegate != null) uncompressDelegate(name, files.Length, i + 1);
+                yield return null;
+            }
+        }
+
+        /// <summary>Checks the network and, in update mode, starts the resource update from the settings' file list.</summary>
+        public IEnumerator OnUpdateResource()
+        {
+            if (!CrossPlatformInterface.Instance.CrossPlatFormInstance.OnCheckNetConnect())
+            {
+                OnUpdateFailed(string.Empty);
+                yield break;
+            }
+            checknetworksuccess = true;
+            if (AppConst.UpdateMode)
+                ResourceUpdateManager.GetInstance().StartResourceUpdateCoreVersion(AppConst.CoreVersion, AppConst.UpdateUrl);
+        }
+
+        void RunEntry()
+        {
             string entry = Util.DataPath + "lua/" + AppConst.LuaEntry + ".lua";
             if (!File.Exists(entry))
             {
@@ -57,6 +115,7 @@ namespace SimpleFramework.Manager
         public void ResourceUpdadeSuccess()
         {
             updateCheckFalid = false;
+            gameNoUpdate = true;
             if (updataDelegate != null) updataDelegate(2);
         }
 
