@@ -33,5 +33,11 @@ namespace SimpleFramework
         {
             return Application.streamingAssetsPath + "/";
         }
+
+        /// <summary>The prefab of that name in the bundle, or null.</summary>
+        public static GameObject LoadAsset(AssetBundle bundle, string name)
+        {
+            return bundle.Load(name, typeof(GameObject)) as GameObject;
+        }
     }
 }

@@ -29,7 +29,7 @@ namespace UnityEngine
         }
     }
 
-    public class WWW : AsyncOperation, IDisposable
+    public partial class WWW : AsyncOperation, IDisposable
     {
         static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(60) };
         readonly CancellationTokenSource cancel = new CancellationTokenSource();
