@@ -11,6 +11,7 @@ public class UIEventListener : MonoBehaviour
 	public delegate void FloatDelegate(GameObject go, float delta);
 	public delegate void VectorDelegate(GameObject go, Vector2 delta);
 	public delegate void ObjectDelegate(GameObject go, GameObject obj);
+	public delegate void KeyCodeDelegate(GameObject go, KeyCode key);
 
 	public object parameter;
 
@@ -28,6 +29,7 @@ public class UIEventListener : MonoBehaviour
 	public VoidDelegate onDragEnd;
 	public ObjectDelegate onDrop;
 	public BoolDelegate onTooltip;
+	public KeyCodeDelegate onKey;
 
 	void OnSubmit() { if (onSubmit != null) onSubmit(gameObject); }
 	void OnClick() { if (onClick != null) onClick(gameObject); }
@@ -43,6 +45,7 @@ public class UIEventListener : MonoBehaviour
 	void OnDragEnd() { if (onDragEnd != null) onDragEnd(gameObject); }
 	void OnDrop(GameObject go) { if (onDrop != null) onDrop(gameObject, go); }
 	void OnTooltip(bool show) { if (onTooltip != null) onTooltip(gameObject, show); }
+	void OnKey(KeyCode key) { if (onKey != null) onKey(gameObject, key); }
 
 	public static UIEventListener Get(GameObject go)
 	{

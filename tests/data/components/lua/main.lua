@@ -37,3 +37,43 @@ end
 function Crop(m)
     m:RequestScreenCropPicture(function(tex) cropped = tex end)
 end
+
+function Triggers(c)
+    c.TriggerEnterCallback = function(go) calls[#calls + 1] = "enter" end
+    c.TriggerExitCallback = function(go) calls[#calls + 1] = "exit" end
+    c.TriggerStayCallback = function(go) other = go; calls[#calls + 1] = "stay" end
+end
+function TriggersOff(c) c.TriggerController = false end
+
+function Delegates(c, list)
+    c:EventDelegateAddCallLuaFunction(list, function(go) calls[#calls + 1] = "fired" end)
+end
+function DelegatesRemoved(c, list) c:EventDelegateRemoveALLCallLuaFunction(list) end
+
+function Listen(c)
+    local function rec(kind) return function(go, v) calls[#calls + 1] = kind .. ":" .. tostring(v) end end
+    c.voidDelegateCallbackfunction = rec("void")
+    c.BoolDelegateCallbackfunction = rec("bool")
+    c.FloatDelegateCallbackfunction = rec("float")
+    c.VectorDelegateCallbackfunction = function(go, v) calls[#calls + 1] = "vector" end
+    c.ObjectDelegateCallbackfunction = function(go, o) dropped = o end
+    c.KeyCodeDelegateCallbackfunction = function(go, k) key = k end
+    c:UIEventListenerOnClick(); c:UIEventListenerOnPress(); c:UIEventListenerOnScroll()
+    c:UIEventListenerOnDrag(); c:UIEventListenerOnDrop(); c:UIEventListenerOnKey()
+end
+
+function ScrollListen(c)
+    c.DragStartedDelegateCallbackfunction = mark0("started")
+    c.DragFinisheddDelegateCallbackfunction = mark0("finished")
+    c.MomentumMoveDelegateCallbackfunction = mark0("momentum")
+    c.StoppedMovingDelegateCallbackfunction = mark0("stopped")
+    c:UIScrollViewOnDragStarted(); c:UIScrollViewOnDragFinished()
+    c:UIScrollViewOnMomentumMove(); c:UIScrollViewOnStoppedMoving()
+end
+
+function Ctrl(c)
+    c:OnInit(nil, "panel")
+    found = c:GetGameObject("ok")
+    c:AddClick("ok", function(go) calls[#calls + 1] = "clicked" end)
+end
+function CtrlCleared(c) c:ClearClick() end

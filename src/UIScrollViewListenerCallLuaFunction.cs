@@ -1,0 +1,35 @@
+/*
+ * Hooks a scroll view's drag and move notifications to Lua functions.
+ */
+using UnityEngine;
+using LuaInterface;
+
+public class UIScrollViewListenerCallLuaFunction : MonoBehaviour
+{
+	public LuaFunction DragStartedDelegateCallbackfunction;
+	public LuaFunction DragFinisheddDelegateCallbackfunction;
+	public LuaFunction MomentumMoveDelegateCallbackfunction;
+	public LuaFunction StoppedMovingDelegateCallbackfunction;
+
+	UIScrollView ScrollView { get { return GetComponent<UIScrollView>(); } }
+
+	public void UIScrollViewOnDragStarted()
+	{
+		ScrollView.onDragStarted = () => DragStartedDelegateCallbackfunction.Call();
+	}
+
+	public void UIScrollViewOnDragFinished()
+	{
+		ScrollView.onDragFinished = () => DragFinisheddDelegateCallbackfunction.Call();
+	}
+
+	public void UIScrollViewOnMomentumMove()
+	{
+		ScrollView.onMomentumMove = () => MomentumMoveDelegateCallbackfunction.Call();
+	}
+
+	public void UIScrollViewOnStoppedMoving()
+	{
+		ScrollView.onStoppedMoving = () => StoppedMovingDelegateCallbackfunction.Call();
+	}
+}
