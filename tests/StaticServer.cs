@@ -1,5 +1,6 @@
-// A static file server on 127.0.0.1 for tests: answers GET with the bytes put under a path, keeps what
-// is posted, counts the requests per path, and never answers paths under /hang/.
+// A static file server on 127.0.0.1 for tests: answers GET with the bytes put under a path (the n-th
+// request gets the n-th answer put, the last one after that), keeps what is posted, counts the
+// requests per path, and never answers paths under /hang/.
 using System;
 using System.Collections.Concurrent;
 using System.IO;
@@ -10,7 +11,7 @@ using System.Threading.Tasks;
 public sealed class StaticServer : IDisposable
 {
     readonly HttpListener listener = new HttpListener();
-    public readonly ConcurrentDictionary<string, byte[]> Files = new ConcurrentDictionary<string, byte[]>();
+    public readonly ConcurrentDictionary<string, byte[][]> Files = new ConcurrentDictionary<string, byte[][]>();
     public readonly ConcurrentDictionary<string, int> Hits = new ConcurrentDictionary<string, int>();
     public readonly ConcurrentQueue<(string type, byte[] body)> Posts = new ConcurrentQueue<(string, byte[])>();
     public readonly string Url;
@@ -27,8 +28,8 @@ public sealed class StaticServer : IDisposable
         Task.Run(Serve);
     }
 
-    public void Put(string path, byte[] data) { Files[path] = data; }
-    public void Put(string path, string text) { Files[path] = System.Text.Encoding.UTF8.GetBytes(text); }
+    public void Put(string path, params byte[][] answers) { Files[path] = answers; }
+    public void Put(string path, params string[] answers) { Files[path] = Array.ConvertAll(answers, System.Text.Encoding.UTF8.GetBytes); }
     public int HitsOf(string path) { return Hits.TryGetValue(path, out int n) ? n : 0; }
 
     async Task Serve()
@@ -38,7 +39,7 @@ public sealed class StaticServer : IDisposable
             HttpListenerContext c;
             try { c = await listener.GetContextAsync(); } catch (Exception) { return; }
             string path = c.Request.Url.AbsolutePath.TrimStart('/');
-            Hits.AddOrUpdate(path, 1, (k, n) => n + 1);
+            int hit = Hits.AddOrUpdate(path, 1, (k, n) => n + 1);
             if (path.StartsWith("hang/")) continue;
             if (c.Request.HttpMethod == "POST")
             {
@@ -46,9 +47,9 @@ public sealed class StaticServer : IDisposable
                 c.Request.InputStream.CopyTo(body);
                 Posts.Enqueue((c.Request.ContentType, body.ToArray()));
             }
-            byte[] data;
-            if (Files.TryGetValue(path, out data) || c.Request.HttpMethod == "POST") c.Response.OutputStream.Write(data ?? new byte[0]);
-            else c.Response.StatusCode = 404;
+            byte[][] answers;
+            if (Files.TryGetValue(path, out answers)) c.Response.OutputStream.Write(answers[Math.Min(hit, answers.Length) - 1]);
+            else if (c.Request.HttpMethod != "POST") c.Response.StatusCode = 404;
             c.Response.Close();
         }
     }
