@@ -1,0 +1,28 @@
+using System;
+using LuaInterface;
+
+public class AudioClipWrap
+{
+	static Type classType = typeof(UnityEngine.AudioClip);
+
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("GetClassType", GetClassType),
+		};
+
+		LuaField[] fields = new LuaField[]
+		{
+		};
+
+		LuaScriptMgr.RegisterLib(L, "UnityEngine.AudioClip", typeof(UnityEngine.AudioClip), regs, fields, typeof(UnityEngine.Object));
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, classType);
+		return 1;
+	}
+}

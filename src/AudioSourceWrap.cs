@@ -1,0 +1,28 @@
+using System;
+using LuaInterface;
+
+public class AudioSourceWrap
+{
+	static Type classType = typeof(UnityEngine.AudioSource);
+
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("GetClassType", GetClassType),
+		};
+
+		LuaField[] fields = new LuaField[]
+		{
+		};
+
+		LuaScriptMgr.RegisterLib(L, "UnityEngine.AudioSource", typeof(UnityEngine.AudioSource), regs, fields, typeof(UnityEngine.Behaviour));
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, classType);
+		return 1;
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using LuaInterface;
+
+public class LYPYGameSpawnManagerWrap
+{
+	static Type classType = typeof(LYPYGameSpawnManager);
+
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("GetClassType", GetClassType),
+		};
+
+		LuaField[] fields = new LuaField[]
+		{
+		};
+
+		LuaScriptMgr.RegisterLib(L, "LYPYGameSpawnManager", typeof(LYPYGameSpawnManager), regs, fields, typeof(Com.Garledor.Huanle.MJ.SpawnManager));
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, classType);
+		return 1;
+	}
+}

@@ -1,0 +1,28 @@
+using System;
+using LuaInterface;
+
+public class MeshRendererWrap
+{
+	static Type classType = typeof(UnityEngine.MeshRenderer);
+
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("GetClassType", GetClassType),
+		};
+
+		LuaField[] fields = new LuaField[]
+		{
+		};
+
+		LuaScriptMgr.RegisterLib(L, "UnityEngine.MeshRenderer", typeof(UnityEngine.MeshRenderer), regs, fields, typeof(UnityEngine.Renderer));
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, classType);
+		return 1;
+	}
+}

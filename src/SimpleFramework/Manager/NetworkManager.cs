@@ -1,0 +1,11 @@
+/*
+ * The network manager that LuaBinder registers for Lua; no caller asks it for anything.
+ */
+using UnityEngine;
+
+namespace SimpleFramework.Manager
+{
+    public class NetworkManager : MonoBehaviour
+    {
+    }
+}

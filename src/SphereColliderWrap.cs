@@ -1,0 +1,28 @@
+using System;
+using LuaInterface;
+
+public class SphereColliderWrap
+{
+	static Type classType = typeof(UnityEngine.SphereCollider);
+
+	public static void Register(IntPtr L)
+	{
+		LuaMethod[] regs = new LuaMethod[]
+		{
+			new LuaMethod("GetClassType", GetClassType),
+		};
+
+		LuaField[] fields = new LuaField[]
+		{
+		};
+
+		LuaScriptMgr.RegisterLib(L, "UnityEngine.SphereCollider", typeof(UnityEngine.SphereCollider), regs, fields, typeof(UnityEngine.Collider));
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int GetClassType(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, classType);
+		return 1;
+	}
+}
