@@ -9,6 +9,8 @@ public class ArrayListWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("New", _CreateArrayList),
+			new LuaMethod("Add", Add),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 
@@ -17,6 +19,25 @@ public class ArrayListWrap
 		};
 
 		LuaScriptMgr.RegisterLib(L, "System.Collections.ArrayList", typeof(System.Collections.ArrayList), regs, fields, typeof(object));
+	}
+
+	// UpdateFileListHelp builds the file lists ResourceUpdateManager takes as ArrayList.
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int _CreateArrayList(IntPtr L)
+	{
+		LuaScriptMgr.PushObject(L, new System.Collections.ArrayList());
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int Add(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		System.Collections.ArrayList obj = (System.Collections.ArrayList)LuaScriptMgr.GetNetObjectSelf(L, 1, "System.Collections.ArrayList");
+		object arg0 = LuaScriptMgr.GetVarObject(L, 2);
+		int o = obj.Add(arg0);
+		LuaScriptMgr.Push(L, o);
+		return 1;
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
