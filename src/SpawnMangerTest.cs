@@ -1,4 +1,3 @@
-using com.garledor.game.majong.util;
 using Com.Garledor.Huanle.MJ;
 using System.Collections;
 using System.Collections.Generic;
