@@ -272,4 +272,58 @@ public class FishTests
 		Lua("StopGroup", group);
 		Assert.All(six, a => Assert.False(a.gameObject.activeSelf || a.DoWork));
 	}
+
+	[Fact]
+	public void NetKeepsOnlyQualifyingFishUpToItsLimitAndSendsOnlyForThisSeatOrAnAndroid()
+	{
+		StartWorld();
+		FishContainer seed = Fish(1, 10), big = Fish(2, 12), dead = Fish(3, 5);
+		FishContainer[] small = Enumerable.Range(4, 3).Select(i => Fish(i, 4)).ToArray();
+		dead.FishActive = false;
+		NetController net = LYPYGameSpawnManager.OnSpwanBulletNet().GetComponent<NetController>();
+		net.InitNetData(2, 8, 3, 5, 180, 2);
+		Assert.Equal(new Vector3(1f, 1f, 1f), net.GetComponent<BoxCollider>().size);
+		net.StartBigFishNetCatchFish(seed.fish_id, seed.fish_kind);
+		foreach (FishContainer f in new[] { seed, big, dead }.Concat(small)) Trigger(net, f.gameObject);
+		GameHarness.Frames(7);
+		// A higher kind and a caught fish are left out; the limit of 1 lets two in besides the seed.
+		Assert.Equal(new ArrayList { 1, 4, 5 }, (ArrayList)GameHarness.Lua.lua["netList"]);
+
+		// Another seat's bullet: no net list, unless this client sends for that seat's android.
+		BulletContainer shot = LYPYGameSpawnManager.OnSpwanBullet();
+		shot.bulletController.char_id = 5;
+		Trigger(shot.bulletController, seed.gameObject);
+		shot = LYPYGameSpawnManager.OnSpwanBullet();
+		shot.bulletController.char_id = 5;
+		shot.bulletController.helpAndroidSendCatchFish = true;
+		shot.bulletController.LockFish = true;
+		shot.bulletController.LockFish_id = 4;
+		Trigger(shot.bulletController, seed.gameObject);
+		Assert.True(shot.gameObject.activeSelf);
+		Trigger(shot.bulletController, small[0].gameObject);
+		GameHarness.Frames(7);
+		Assert.Equal("net 8 3 5 2;net 0 0 0 5", Calls());
+	}
+
+	[Fact]
+	public void MissingPoolsAndShortPathsAreReportedAndOtherSeatsGetNoScore()
+	{
+		StartWorld();
+		var errors = new List<string>();
+		Application.LogCallback log = (text, stack, type) => { if (type == LogType.Error) errors.Add(text); };
+		Application.logMessageReceived += log;
+		spawn.caches = new CacheObject[0];
+		Assert.Null(LYPYGameSpawnManager.OnSpwanBullet());
+		FishContainer fish = Fish(41, 3);
+		Assert.Null(Lua("SetupFish", fish, 2)[0]);
+		Application.logMessageReceived -= log;
+		Assert.Equal(new[] { "Spwan BulletContainer Error !!", "StartBEZIERMove Error" }, errors);
+		Assert.Null(fish.GetComponent<iTween>());
+
+		StartWorld();
+		Lua("Catch", Fish(42, 3), 3);
+		Assert.Empty(spawn.GetComponentsInChildren<CatchFishScoreInfo>());
+		GameHarness.Frames(60);
+		Assert.Equal("coinzhu 3 100 10", Calls());
+	}
 }
