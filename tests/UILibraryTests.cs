@@ -2,6 +2,7 @@
 // clicks and drags sent as NGUI sends them, animations driven by the frame loop, Lua through the wraps.
 using System.Collections.Generic;
 using Com.Garledor.GameLib;
+using Com.Garledor.GameLib.Audio;
 using Com.Garledor.GameLib.UI;
 using Com.Garledor.GameLib.Utils;
 using Com.Garledor.Huanle.MJ;
@@ -84,6 +85,139 @@ public class UILibraryTests
         Assert.Equal("Lucky Fish", submitted);
         Assert.Equal("Lucky Fish", input.value);
         Assert.False(input.mInput.selected);
+    }
+
+    [Fact]
+    public void ButtonClicksLongClicksSoundAndEffect()
+    {
+        GameHarness.Start(GameHarness.Folder());
+        AudioResourceList.Clear();
+        var clip = new AudioClip { name = "Sound_Button" };
+        AudioResourceList sounds = Make<AudioResourceList>("sounds");
+        sounds.AudioList = new List<AudioClip> { null, clip };
+
+        MJUIButtonWithLabel btn = Make<MJUIButtonWithLabel>("btn_ok");
+        btn.label = Make<UILabel>("text", btn.transform).gameObject.AddComponent<MJUILabel>();
+        btn.SignStr = "OK";
+        btn.gameObject.AddComponent<MJUIMark>().Value = "ok";
+        var got = new List<string>();
+        btn.OnBtnClick += () => got.Add("click");
+        btn.OnBtnClickSend += v => got.Add("send " + v);
+
+        btn.gameObject.SendMessage("OnPress", true);
+        btn.gameObject.SendMessage("OnPress", false);
+        btn.gameObject.SendMessage("OnClick");
+        Assert.Equal(new[] { "click", "send ok" }, got);
+        Assert.Equal("OK", btn.label.label.text);
+        AudioSource sfx = AudioManager.Instance.GetComponent<AudioSource>();
+        Assert.Same(clip, sfx.clip);
+        Assert.True(sfx.isPlaying);
+
+        // Held 600 ms or more: the long-click events instead.
+        got.Clear();
+        btn.OnBtnLongClickSend += v => got.Add("long " + v);
+        btn.gameObject.SendMessage("OnPress", true);
+        System.Threading.Thread.Sleep(650);
+        btn.gameObject.SendMessage("OnPress", false);
+        btn.gameObject.SendMessage("OnClick");
+        Assert.Equal(new[] { "long ok" }, got);
+
+        // The button's effect runs while the button is enabled.
+        MJUIButton fxBtn = Make<MJUIButton>("btn_fx");
+        MJUIEffectLighting lamp = Sprite("glow", 10, fxBtn.transform).gameObject.AddComponent<MJUIEffectLighting>();
+        TweenColor tc = lamp.gameObject.AddComponent<TweenColor>();
+        fxBtn.enabled = false;
+        Assert.False(tc.enabled);
+        fxBtn.enabled = true;
+        Assert.True(tc.enabled);
+    }
+
+    [Fact]
+    public void TabsSwitchPanelsOnClick()
+    {
+        GameHarness.Start(GameHarness.Folder());
+        MJUITabManager man = Make<MJUITabManager>("tabs");
+        for (int i = 0; i < 2; i++)
+        {
+            MJUITab tab = Make<MJUITab>("tab" + i, man.transform);
+            UISprite look = Sprite("look", 10, tab.transform);
+            tab.Select = State("sel", "tab_sel", look, tab.transform);
+            tab.UnSelect = State("unsel", "tab_unsel", look, tab.transform);
+            tab.tabPanel = Make<MJUIContainer>("page" + i);
+            man.tabs.Add(tab);
+        }
+        var changes = new List<int>();
+        man.OnTabChange += changes.Add;
+        man.Init(0);
+        Assert.True(man.tabs[0].ISelect);
+        Assert.False(man.tabs[1].ISelect);
+
+        man.tabs[1].gameObject.SendMessage("OnClick");
+        Assert.Equal(new[] { 1 }, changes);
+        Assert.Equal(1, man.TabIndex);
+        Assert.False(man.tabs[0].tabPanel.IsDispaly);
+        Assert.True(man.tabs[1].tabPanel.IsDispaly);
+        Assert.Equal("tab_unsel", man.tabs[0].Select.sprite.spriteName);
+        Assert.Equal("tab_sel", man.tabs[1].Select.sprite.spriteName);
+
+        man.TabIndex = 0;
+        Assert.Equal(new[] { 1, 0 }, changes);
+        Assert.True(man.tabs[0].IsActive);
+        Assert.False(man.tabs[1].IsActive);
+    }
+
+    [Fact]
+    public void DragMovesTheContentAndReleaseCentresTheNearestChild()
+    {
+        GameHarness.Start(GameHarness.Folder());
+        Camera cam = Make<Camera>("UICamera");
+        cam.orthographic = true;
+        cam.orthographicSize = 320;
+        cam.transform.position = new Vector3(0, 0, -100);
+        UICamera.currentCamera = cam;
+
+        Transform ui = new GameObject("UI Root").transform;
+        UIPanel panel = Make<UIPanel>("rooms", ui);
+        panel.clipRange = new Vector4(0, 0, 300, 100);
+        MJUIDragContainer drag = panel.gameObject.AddComponent<MJUIDragContainer>();
+        drag.iOSDragEmulation = false;
+        MJUIDragCenter center = Make<MJUIDragCenter>("grid", panel.transform);
+        var items = new List<MJUIDragElement>();
+        for (int i = 0; i < 4; i++)
+        {
+            MJUIDragElement item = Make<UIWidget>("room" + i, center.transform).gameObject.AddComponent<MJUIDragElement>();
+            item.transform.localPosition = new Vector3(100 * i, 0, 0);
+            items.Add(item);
+        }
+        var fixedOn = new List<GameObject>();
+        center.OnCenterFixed += fixedOn.Add;
+        GameHarness.Frames(1);
+        Assert.Equal(new[] { items[0].gameObject }, fixedOn);
+
+        // Touch the second room and drag left by 100 pixels in two moves, as UICamera sends it.
+        GameObject touched = items[1].gameObject;
+        UICamera.currentTouchID = 0;
+        UICamera.currentTouch = new UICamera.MouseOrTouch { pos = new Vector2(480, 320) };
+        UICamera.lastHit = new RaycastHit { point = Vector3.zero };
+        touched.SendMessage("OnPress", true);
+        foreach (float x in new[] { 430f, 380f })
+        {
+            var t = UICamera.currentTouch;
+            t.delta = new Vector2(x - t.pos.x, 0);
+            t.totalDelta += t.delta;
+            t.pos = new Vector2(x, 320);
+            touched.SendMessage("OnDrag", t.delta);
+        }
+        Assert.Equal(-50f, panel.transform.localPosition.x, 3);
+        Assert.Equal(50f, panel.clipRange.x, 3);
+        touched.SendMessage("OnPress", false);
+
+        Assert.Equal(touched, fixedOn[1]);
+        GameHarness.Until(() => Mathf.Abs(touched.transform.position.x) < 0.01f, 3f);
+        Assert.Equal(100f, panel.clipRange.x, 2);
+        GameHarness.Frames(10);
+        Assert.Equal(Vector3.one, touched.transform.localScale);
+        Assert.Equal(new Vector3(0.7f, 0.7f, 1f), items[3].transform.localScale);
     }
 
     [Fact]
@@ -270,6 +404,7 @@ public class UILibraryTests
         GameHarness.Start(GameHarness.Folder());
         try
         {
+            Screen.width = 1136;
             UIWidget bgw = Make<UIWidget>("bg");
             bgw.width = 960;
             MJUIOffset bg = bgw.gameObject.AddComponent<MJUIOffset>();
@@ -284,14 +419,22 @@ public class UILibraryTests
             grid.cellWidth = 120;
             for (int i = 0; i < 3; i++) Make<UIWidget>("cell" + i, grid.transform);
 
-            Screen.width = 1136;
+            MJUIRoot root = Make<MJUIRoot>("UI Root");
+            Camera cam = Make<UICamera>("Camera", root.transform).gameObject.AddComponent<Camera>();
             GameHarness.Frames(1);
+            Assert.Equal(1f, cam.orthographicSize);
 
             Assert.Equal(568f, right.transform.localPosition.x, 3);
             Assert.Equal(1136f, panel.clipRange.z, 3);
             Assert.Equal(new[] { 0f, 142f, 284f }, System.Array.ConvertAll(new[] { 0, 1, 2 }, i => (float)System.Math.Round(grid.transform.GetChild(i).localPosition.x, 3)));
             // Background widget was read before the change: width is taken from the cached size.
             Assert.Equal(1140, bgw.width);
+            Assert.Equal(2f / 640f, root.transform.localScale.x, 6);
+            // Narrower than 3:2: the width decides.
+            Screen.width = 960;
+            Screen.height = 720;
+            GameHarness.Frames(1);
+            Assert.Equal(2f / 960f, root.transform.localScale.x, 6);
         }
         finally { Screen.width = 960; Screen.height = 640; }
     }
