@@ -16,7 +16,7 @@ public class EnumWrap
 		{
 		};
 
-		LuaScriptMgr.RegisterLib(L, "System.Enum", typeof(System.Enum), regs, fields, typeof(object));
+		LuaScriptMgr.RegisterLib(L, "System.Enum", typeof(System.Enum), regs, fields, typeof(System.ValueType));
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]

@@ -16,7 +16,7 @@ public class TypeWrap
 		{
 		};
 
-		LuaScriptMgr.RegisterLib(L, "System.Type", typeof(System.Type), regs, fields, typeof(object));
+		LuaScriptMgr.RegisterLib(L, "System.Type", typeof(System.Type), regs, fields, typeof(System.Reflection.MemberInfo));
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]

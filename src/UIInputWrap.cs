@@ -16,7 +16,7 @@ public class UIInputWrap
 		{
 		};
 
-		LuaScriptMgr.RegisterLib(L, "UIInput", typeof(UIInput), regs, fields, typeof(UnityEngine.MonoBehaviour));
+		LuaScriptMgr.RegisterLib(L, "UIInput", typeof(UIInput), regs, fields, typeof(UIWidgetContainer));
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]

@@ -6,6 +6,11 @@ public class UITweener_MethodWrap
 	static LuaMethod[] enums = new LuaMethod[]
 	{
 		new LuaMethod("Linear", GetLinear),
+		new LuaMethod("EaseIn", GetEaseIn),
+		new LuaMethod("EaseOut", GetEaseOut),
+		new LuaMethod("EaseInOut", GetEaseInOut),
+		new LuaMethod("BounceIn", GetBounceIn),
+		new LuaMethod("BounceOut", GetBounceOut),
 		new LuaMethod("IntToEnum", IntToEnum),
 	};
 
@@ -18,6 +23,41 @@ public class UITweener_MethodWrap
 	static int GetLinear(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, UITweener.Method.Linear);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetEaseIn(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, UITweener.Method.EaseIn);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetEaseOut(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, UITweener.Method.EaseOut);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetEaseInOut(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, UITweener.Method.EaseInOut);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetBounceIn(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, UITweener.Method.BounceIn);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetBounceOut(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, UITweener.Method.BounceOut);
 		return 1;
 	}
 

@@ -5,12 +5,36 @@ public class UITweener_StyleWrap
 {
 	static LuaMethod[] enums = new LuaMethod[]
 	{
+		new LuaMethod("Once", GetOnce),
+		new LuaMethod("Loop", GetLoop),
+		new LuaMethod("PingPong", GetPingPong),
 		new LuaMethod("IntToEnum", IntToEnum),
 	};
 
 	public static void Register(IntPtr L)
 	{
 		LuaScriptMgr.RegisterLib(L, "UITweener.Style", typeof(UITweener.Style), enums);
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetOnce(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, UITweener.Style.Once);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetLoop(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, UITweener.Style.Loop);
+		return 1;
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetPingPong(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, UITweener.Style.PingPong);
+		return 1;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
