@@ -3,7 +3,7 @@
  */
 namespace UnityEngine
 {
-    public partial struct RaycastHit
+    public struct RaycastHit
     {
         public Vector3 point { get; set; }
     }

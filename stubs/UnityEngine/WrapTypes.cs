@@ -16,7 +16,6 @@ namespace UnityEngine
     public sealed class ParticleAnimator : Component { }
     public sealed class ParticleRenderer : Renderer { }
     public class TrackedReference { }
-    public struct RaycastHit { }
 
     public static class Physics { }
     public static class QualitySettings { }
