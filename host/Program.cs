@@ -8,11 +8,13 @@
  * --data      the data folder (Application.persistentDataPath; env GAME_DATA): lua/main.lua is the entry script
  * --content   the content folder (Application.streamingAssetsPath; env GAME_CONTENT)
  * --platform  a RuntimePlatform name such as LinuxPlayer or Android (env GAME_PLATFORM)
+ * --server    PORT: runs only the game-server stand-in on 127.0.0.1:PORT until Ctrl+C
  */
 using System;
 using System.IO;
 using System.Threading;
 using SimpleFramework;
+using com.garledor.definition;
 using UnityEngine;
 
 static class Program
@@ -27,6 +29,7 @@ static class Program
                 case "--data": Application.persistentDataPath = Path.GetFullPath(value).TrimEnd('/'); break;
                 case "--content": Application.streamingAssetsPath = Path.GetFullPath(value).TrimEnd('/'); break;
                 case "--platform": Application.platform = (RuntimePlatform)Enum.Parse(typeof(RuntimePlatform), value); break;
+                case "--server": return GameServer.Run(int.Parse(value), Packet.netskp_encodeMap, Packet.netskp_decodeMap);
                 default: Console.Error.WriteLine("unknown option " + args[i]); return 2;
             }
         }
