@@ -329,6 +329,16 @@ namespace com.garledor.net {
                                 }
                             }
                         }
+                        else if (receiveSorketDataThreadWork)
+                        {
+                            //可读但没有数据: 服务器已断开
+                            clientSocket.Close();
+                            if (lisitner != null)
+                            {
+                                lisitner.OnSocketDisConnect(this);
+                            }
+                            break;
+                        }
                     }
                 }
             }
