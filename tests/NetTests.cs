@@ -19,6 +19,11 @@ public class NetTests : IDisposable
 
     public NetTests()
     {
+        // the protocol singletons keep the Lua manager of the game that made them
+#if ISSUE4
+        foreach (Type t in new[] { typeof(HallProtocol), typeof(RoomProtocol), typeof(GameCenter) })
+            t.GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+#endif
         GameHarness.Start(GameHarness.Folder("net"));
         Application.logMessageReceived += OnLog;
     }
@@ -26,6 +31,10 @@ public class NetTests : IDisposable
     public void Dispose()
     {
         Application.logMessageReceived -= OnLog;
+#if ISSUE4
+        GameCenter.GetInstance().CloseHallConnect();
+        GameCenter.GetInstance().ClosecRoomConnect();
+#endif
         server.Dispose();
     }
 
@@ -50,6 +59,12 @@ public class NetTests : IDisposable
         Call("NetTest.ConnectHall", server.Port);
         Wait(() => log.Count(t => t.StartsWith("hallConnectSuccess")) > connected, false);
     }
+    int Count(string text) { return log.Count(t => t == text); }
+    int Count(Func<string, bool> match) { return log.Count(match); }
+    static object Field(object o, string name)
+    {
+        return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
+    }
     bool Logged(string text) { return log.Contains("net: " + text); }
     bool ServerGot(int cmd, string text)
     {
@@ -70,4 +85,128 @@ public class NetTests : IDisposable
         Assert.Equal(CrossPlatformInterface.Instance.CrossPlatFormInstance.OnAchivePlatformSource(), r[6]);
         Assert.Equal(true, r[7]);
     }
+
+#if ISSUE4
+    [Fact]
+    public void HallConnectsLogsInSendsReceivesLosesAndTimesOut()
+    {
+        ConnectHall();
+
+        Call("NetTest.Login", "token-1");
+        Wait(() => ServerGot(256, "token-1"), false);
+        Wait(() => Logged("hall 256 token-1"));
+
+        Call("NetTest.SendHall", 0x010203, "hello");
+        Wait(() => Logged("hall 66051 hello"));
+        Assert.True(ServerGot(0x010203, "hello"));
+
+        server.DropClients();
+        Wait(() => Logged("hall lost"), false);
+
+        ConnectHall();
+        Call("NetTest.CloseHall");
+        Wait(() => server.ClientCount == 0, false);
+
+        server.Dispose();
+        Call("NetTest.ConnectHall", server.Port);
+        Wait(() => Logged("hall timeout"), false);
+    }
+
+    [Fact]
+    public void RoomConnectsSendsReceivesReconnectsGivesUpAndCloses()
+    {
+        object room = RoomProtocol.GetInstance();
+        Call("NetTest.Room", "ConnectToRoom", "127.0.0.1", server.Port);
+        Wait(() => Count("net: room connected") == 1, false);
+        GameHarness.Frames(2);
+        NetworkDetecting detecting = ioo.gameManager.GetComponent<NetworkDetecting>();
+        Assert.Equal("127.0.0.1", Field(detecting, "ip"));
+
+        Call("NetTest.Room", "sendMessageToRoom", 0x020304, "fire");
+        Wait(() => Logged("room 131844 fire"));
+        Assert.True(ServerGot(0x020304, "fire"));
+
+        // 20 s without data at game level: the heart timer's check reconnects
+        object pages = GamePageStackManager.Instance;
+        FieldInfo level = pages.GetType().GetField("currentlevel", BindingFlags.Instance | BindingFlags.NonPublic);
+        level.SetValue(pages, Enum.ToObject(level.FieldType, 5));
+        room.GetType().GetField("lastHeartTime", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(room, DateTime.Now.AddSeconds(-21));
+        Call("NetTest.Room", "RecvLastDataOverTwenty", null, null);
+        Wait(() => Logged("tip 正在努力重新连接网络中..."));
+        Reconnected(() => Count("net: room connected") == 2);
+
+        // the server goes away: each lost connection retries, until the count is spent
+        int port = server.Port;
+        server.Dispose();
+        Reconnected(() => Count("net: room timeout") == 1);
+        for (int i = 2; i <= 7; i++)
+        {
+            Call("NetTest.Room", "RoomDidLoseConnect");
+            Reconnected(() => Count("net: room timeout") == i);
+        }
+        Assert.Equal(8, Count("net: tip 正在努力重新连接网络中..."));
+        Call("NetTest.Room", "RoomDidLoseConnect");
+        Wait(() => Logged("tip 网络异常 请检查网络设置"));
+
+        using (GameServer again = new GameServer(Packet.netskp_encodeMap, Packet.netskp_decodeMap, port))
+        {
+            Call("NetTest.Room", "ForceReconnect");
+            Reconnected(() => Count("net: room connected") == 3);
+
+            System.Timers.Timer heart() { return (System.Timers.Timer)Field(room, "heartTimer"); }
+            Call("NetTest.Room", "turnOffCheckHeart");
+            Assert.False(heart().Enabled);
+            Call("NetTest.Room", "turnOnCheckHeartForOnApplicationPause");
+            Assert.True(heart().Enabled);
+
+            Call("NetTest.Room", "CloseRoomConnect");
+            Assert.Null(heart());
+            Wait(() => again.ClientCount == 0, false);
+
+            Call("NetTest.Room", "ConnectToRoom", "127.0.0.1", again.Port);
+            Wait(() => Count("net: room connected") == 4, false);
+            Call("NetTest.Room", "DestoryInstanceResource");
+            Assert.Null(heart());
+            Wait(() => again.ClientCount == 0, false);
+        }
+    }
+
+    // steps frames until the queued reconnect has started its connection, then waits for the
+    // socket's answer, which comes on a socket thread
+    void Reconnected(Func<bool> done)
+    {
+        int n = Count(t => t.StartsWith("GameCenter--------connectRoomServer"));
+        Wait(() => Count(t => t.StartsWith("GameCenter--------connectRoomServer")) > n);
+        Wait(done, false);
+    }
+
+    [Fact]
+    public void FramesAreMappedAndCheckedAndABadChecksumIsNotPassedOn()
+    {
+        ConnectHall();
+
+        byte[] all = Enumerable.Range(0, 256).Select(i => (byte)i).ToArray();
+        Call("NetTest.SendHall", 0x0A0B0C, new LuaInterface.LuaStringBuffer(all));
+        Wait(() => server.Received.Any(f => f.cmd == 0x0A0B0C && f.data.SequenceEqual(all)), false);
+
+        server.SendToAll(server.Encode(0x000300, Encoding.UTF8.GetBytes("good")));
+        Wait(() => Logged("hall 768 good"));
+
+        byte[] bad = server.Encode(0x000301, Encoding.UTF8.GetBytes("bad"));
+        bad[2] ^= 0x5A;
+        server.SendToAll(bad);
+        Wait(() => log.Any(t => t.Contains("Failed to decoderSocketData")), false);
+        GameHarness.Frames(3);
+        Assert.DoesNotContain(log, t => t.StartsWith("net: hall 769"));
+    }
+
+    [Fact]
+    public void SendInfoPutsTheTextOnTheHallConnection()
+    {
+        ConnectHall();
+
+        AppFacade.Instance.SendNotification("sendInfo", "你好 fish");
+        Wait(() => ServerGot(ChatProxy.CMD_CHAT, "你好 fish"), false);
+    }
+#endif
 }

@@ -43,3 +43,12 @@ function NetTest.Settings()
 	gs:InitUMengKey_Source()
 	return a, b, none == nil, gs.KindID, platform, gs.DeviceID, gs.Source, gs:GamePresentResult()
 end
+
+CommonPageStack = CommonPageStack or {}
+function CommonPageStack.OnShowPageCommonTipView(text) note("tip " .. text) end
+
+-- calls a RoomProtocol method by name
+function NetTest.Room(name, ...)
+	local room = com.garledor.net.RoomProtocol.GetInstance()
+	return room[name](room, ...)
+end
