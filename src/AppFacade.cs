@@ -1,6 +1,6 @@
 /*
  * The application's facade: registers the start-up command and runs it, and hands out the
- * managers that StartUpCommand added, by name.
+ * managers that StartUpCommand added, by name. It registers the chat proxy and the chat command.
  */
 using PureMVC.Patterns;
 
@@ -13,6 +13,14 @@ public class AppFacade : Facade
             if (!(instance is AppFacade)) instance = new AppFacade();
             return (AppFacade)instance;
         }
+    }
+
+    protected override void InitializeFacade()
+    {
+        base.InitializeFacade();
+        RegisterProxy(new ChatProxy());
+        RegisterCommand("sendInfo", typeof(ChatCommand));
+        RegisterCommand("sendPrivateInfo", typeof(ChatCommand));
     }
 
     /// <summary>

@@ -1,8 +1,6 @@
 /*
- * PENDING, to delete: holds two pieces that other branches own, so the pages build before them.
+ * PENDING, to delete: holds a piece that another branch owns, so the pages build before it.
  * - UIAtlas.spriteMaterial (NGUI stand-in, issue9): delete the extension once UIAtlas has it.
- * - com.garledor.net.RoomProtocol (issue5): RoomProtocol.cs needs GamePageStackManager and
- *   GamePageStackManager needs RoomProtocol; delete this class when RoomProtocol.cs joins the build.
  */
 using System.Runtime.CompilerServices;
 using UnityEngine;
@@ -11,15 +9,4 @@ public static class PendingUIAtlas
 {
 	static readonly ConditionalWeakTable<UIAtlas, Material> materials = new ConditionalWeakTable<UIAtlas, Material>();
 	extension(UIAtlas atlas) { public Material spriteMaterial { get { return materials.GetValue(atlas, a => new Material((Shader)null)); } } }
-}
-
-namespace com.garledor.net
-{
-	public class RoomProtocol
-	{
-		static RoomProtocol instance;
-		public static RoomProtocol GetInstance() { return instance ?? (instance = new RoomProtocol()); }
-		public void turnOffCheckHeart() { }
-		public void turnOnCheckHeartForOnApplicationPause() { }
-	}
 }

@@ -20,10 +20,8 @@ public class NetTests : IDisposable
     public NetTests()
     {
         // the protocol singletons keep the Lua manager of the game that made them
-#if ISSUE4
         foreach (Type t in new[] { typeof(HallProtocol), typeof(RoomProtocol), typeof(GameCenter) })
             t.GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
-#endif
         GameHarness.Start(GameHarness.Folder("net"));
         Application.logMessageReceived += OnLog;
     }
@@ -31,10 +29,8 @@ public class NetTests : IDisposable
     public void Dispose()
     {
         Application.logMessageReceived -= OnLog;
-#if ISSUE4
         GameCenter.GetInstance().CloseHallConnect();
         GameCenter.GetInstance().ClosecRoomConnect();
-#endif
         server.Dispose();
     }
 
@@ -71,22 +67,6 @@ public class NetTests : IDisposable
         return server.Received.Any(f => f.cmd == cmd && Encoding.UTF8.GetString(f.data) == text);
     }
 
-    [Fact]
-    public void SettingsAreReadAndWrittenFromLua()
-    {
-        object[] r = Call("NetTest.Settings");
-        ServerInfo a = (ServerInfo)r[0], b = (ServerInfo)r[1];
-        Assert.Equal(("127.0.0.1", 7001, false), (a.host, a.port, a.isDomain));
-        Assert.Equal(("localhost", 7002, true), (b.host, b.port, b.isDomain));
-        Assert.Equal(true, r[2]);
-        Assert.Equal(25.0, Convert.ToDouble(r[3]));
-        Assert.Equal(Com.Garledor.Lib.Game.Setting.PlatformType.IOS, r[4]);
-        Assert.Equal(CrossPlatformInterface.Instance.CrossPlatFormInstance.OnAchivePlatformUDID(), r[5]);
-        Assert.Equal(CrossPlatformInterface.Instance.CrossPlatFormInstance.OnAchivePlatformSource(), r[6]);
-        Assert.Equal(true, r[7]);
-    }
-
-#if ISSUE4
     [Fact]
     public void HallConnectsLogsInSendsReceivesLosesAndTimesOut()
     {
@@ -201,6 +181,21 @@ public class NetTests : IDisposable
     }
 
     [Fact]
+    public void SettingsAreReadAndWrittenFromLua()
+    {
+        object[] r = Call("NetTest.Settings");
+        ServerInfo a = (ServerInfo)r[0], b = (ServerInfo)r[1];
+        Assert.Equal(("127.0.0.1", 7001, false), (a.host, a.port, a.isDomain));
+        Assert.Equal(("localhost", 7002, true), (b.host, b.port, b.isDomain));
+        Assert.Equal(true, r[2]);
+        Assert.Equal(25.0, Convert.ToDouble(r[3]));
+        Assert.Equal(Com.Garledor.Lib.Game.Setting.PlatformType.IOS, r[4]);
+        Assert.Equal(CrossPlatformInterface.Instance.CrossPlatFormInstance.OnAchivePlatformUDID(), r[5]);
+        Assert.Equal(CrossPlatformInterface.Instance.CrossPlatFormInstance.OnAchivePlatformSource(), r[6]);
+        Assert.Equal(true, r[7]);
+    }
+
+    [Fact]
     public void SendInfoPutsTheTextOnTheHallConnection()
     {
         ConnectHall();
@@ -208,5 +203,4 @@ public class NetTests : IDisposable
         AppFacade.Instance.SendNotification("sendInfo", "你好 fish");
         Wait(() => ServerGot(ChatProxy.CMD_CHAT, "你好 fish"), false);
     }
-#endif
 }
