@@ -5,6 +5,7 @@ public class KeyCodeWrap
 {
 	static LuaMethod[] enums = new LuaMethod[]
 	{
+		new LuaMethod("None", GetNone),
 		new LuaMethod("Escape", GetEscape),
 		new LuaMethod("Home", GetHome),
 		new LuaMethod("IntToEnum", IntToEnum),
@@ -13,6 +14,13 @@ public class KeyCodeWrap
 	public static void Register(IntPtr L)
 	{
 		LuaScriptMgr.RegisterLib(L, "UnityEngine.KeyCode", typeof(UnityEngine.KeyCode), enums);
+	}
+
+	[MonoPInvokeCallback(typeof(LuaCSFunction))]
+	static int GetNone(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, UnityEngine.KeyCode.None);
+		return 1;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

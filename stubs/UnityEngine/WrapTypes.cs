@@ -14,8 +14,8 @@ namespace UnityEngine
     public sealed class RenderTexture : Texture { }
     public sealed class ParticleEmitter : Component { }
     public sealed class ParticleAnimator : Component { }
+    public sealed class ParticleRenderer : Renderer { }
     public class TrackedReference { }
-    public struct RaycastHit { }
 
     public static class Physics { }
     public static class QualitySettings { }
