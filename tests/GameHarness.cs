@@ -35,6 +35,7 @@ public static class GameHarness
         EngineLoop.Reset();
         EngineLoop.FixedStep = Step;
         typeof(Facade).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        typeof(CrossPlatformInterface).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         Application.persistentDataPath = dataFolder;
         Application.streamingAssetsPath = contentFolder ?? dataFolder;
         new GameObject("GlobalGenerator").AddComponent<GlobalGenerator>();

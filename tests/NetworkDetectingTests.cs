@@ -9,13 +9,14 @@ public class NetworkDetectingTests
     {
         GameHarness.Start(GameHarness.Folder());
         var timeOuts = new List<float>();
-        Application.LogCallback log = (text, trace, type) => { if (text.Contains("Ping  IP :127.0.0.1   Time   Out!")) timeOuts.Add(Time.time); };
+        Application.LogCallback log = (text, trace, type) => { if (text.Contains("Ping  IP :   Time   Out!")) timeOuts.Add(Time.time); };
         Application.logMessageReceived += log;
         try
         {
             NetworkDetecting detector = ioo.gameManager.GetComponent<NetworkDetecting>();
-            detector.Detecte("127.0.0.1");
-            detector.Detecte("127.0.0.1");  // already detecting: no second loop
+            // An address that never answers (an empty one), so each ping times out whatever the machine's speed.
+            detector.Detecte("");
+            detector.Detecte("");  // already detecting: no second loop
             GameHarness.Until(() => Time.time > 17f, 20f);
             Assert.Equal(3, timeOuts.Count);
             Assert.InRange(timeOuts[1] - timeOuts[0], 7.9f, 8.1f);

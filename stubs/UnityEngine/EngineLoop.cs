@@ -130,6 +130,7 @@ namespace UnityEngine
         readonly Stack<IEnumerator> stack = new Stack<IEnumerator>();
         object waitingOn;
         float resumeAt;
+        int steppedFrame = -1;
         bool finished;
         internal readonly IEnumerator Routine;
         internal string MethodName;
@@ -153,12 +154,13 @@ namespace UnityEngine
                 case Coroutine c: return c.finished;
                 case AsyncOperation a: return a.isDone;
                 case CustomYieldInstruction y: return !y.keepWaiting;
-                default: return true;
+                default: return steppedFrame != Time.frameCount;  // null waits for the next frame
             }
         }
 
         internal void Step()
         {
+            steppedFrame = Time.frameCount;
             waitingOn = null;
             while (!finished && stack.Count > 0)
             {
