@@ -9,7 +9,8 @@
  *
  * VALUE "@a/b" is the object at that path below the prefab ("@" the prefab itself): the
  * GameObject, its Transform or its component of the member's type; "new Type" is a new object of
- * that type (an asset, e.g. a Material); other text is converted to the member's type.
+ * that type (an asset, e.g. a Material), "new Type NAME" one named NAME; a List member takes
+ * comma-separated values; other text is converted to the member's type.
  * The first item is mainAsset. Prefabs wait under an inactive holder, so they get no messages
  * and GameObject.Find does not see them; Instantiate gives active copies.
  */
@@ -131,17 +132,34 @@ namespace UnityEngine
             }
             if (f == null && p == null) throw new FormatException(comp.GetType().Name + " has no member " + member);
             Type type = f != null ? f.FieldType : p.PropertyType;
+            object v = Value(root, type, value);
+            if (f != null) f.SetValue(comp, v); else p.SetValue(comp, v);
+        }
+
+        static object Value(GameObject root, Type type, string value)
+        {
             object v;
-            if (value.StartsWith("@"))
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                var list = (System.Collections.IList)Activator.CreateInstance(type);
+                foreach (string item in value.Split(',')) list.Add(Value(root, type.GetGenericArguments()[0], item.Trim()));
+                v = list;
+            }
+            else if (value.StartsWith("@"))
             {
                 Transform at = value.Length == 1 ? root.transform : root.transform.Find(value.Substring(1));
                 if (at == null) throw new FormatException("no object " + value + " in " + root.name);
                 v = type == typeof(GameObject) ? at.gameObject : type == typeof(Transform) ? at : (object)at.gameObject.GetComponent(type);
             }
-            else if (value.StartsWith("new ")) v = Activator.CreateInstance(Component.FindType(value.Substring(4).Trim()), true);
+            else if (value.StartsWith("new "))
+            {
+                string[] tn = value.Substring(4).Trim().Split(new[] { ' ' }, 2);
+                v = Activator.CreateInstance(Component.FindType(tn[0]), true);
+                if (tn.Length == 2) ((Object)v).name = tn[1].Trim();
+            }
             else if (type.IsEnum) v = Enum.Parse(type, value);
             else v = Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
-            if (f != null) f.SetValue(comp, v); else p.SetValue(comp, v);
+            return v;
         }
     }
 

@@ -47,6 +47,8 @@ namespace SimpleFramework.Manager
             try
             {
                 uluaMgr.DoFile(AppConst.LuaEntry);
+                // The sound resources, which a scene set off in the engine.
+                if (File.Exists(Util.DataPath + "lua/Sound/SoundResourceHelp.lua")) SoundResourceManager.Instance.InitBasePage();
             }
             catch (LuaScriptException e)
             {
