@@ -90,9 +90,11 @@ namespace UnityEngine
                 else if (item.StartsWith("."))
                 {
                     string[] kv = item.Substring(1).Split(new[] { '=' }, 2);
-                    string[] tm = kv[0].Trim().Split('.');
+                    // the type may carry its namespace: the member is after the last dot
+                    int dot = kv[0].LastIndexOf('.');
+                    string[] tm = { kv[0].Substring(0, Math.Max(dot, 0)).Trim(), kv[0].Substring(dot + 1).Trim() };
                     GameObject owner = stack[stack.Count - 1];
-                    Component comp = kv.Length == 2 && tm.Length == 2 ? owner.GetComponent(tm[0]) : null;
+                    Component comp = kv.Length == 2 && dot > 0 ? owner.GetComponent(tm[0]) : null;
                     if (comp == null) throw new FormatException("line " + (n + 1) + ": no component " + tm[0] + " on " + owner.name);
                     members.Add((root, comp, tm[1], kv[1].Trim()));
                 }

@@ -1,0 +1,1 @@
+-- Entry script of the sound tests: nothing to start, the sound resources load after it.
