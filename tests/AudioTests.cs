@@ -39,6 +39,20 @@ public class AudioTests
     }
 
     [Fact]
+    public void LoadingTheSoundsAgainKeepsTheFirstBundlesAndOneAudioManager()
+    {
+        StartWithSound();
+        SoundResourceManager sound = SoundResourceManager.Instance;
+        AssetBundle common = sound.GetPageMainAssetBundle("sound_common");
+
+        sound.InitBasePage();
+        GameHarness.Frames(5);
+
+        Assert.Same(common, sound.GetPageMainAssetBundle("sound_common"));
+        Assert.Single(Object.FindObjectsOfType<AudioManager>());
+    }
+
+    [Fact]
     public void PlaySFXAndPlayMusicPutTheNamedClipOnASourceAndLogUnknownNames()
     {
         List<string> warnings = StartWithSound();
