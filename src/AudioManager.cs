@@ -20,7 +20,8 @@ public class AudioManager : MonoBehaviour
                 instance = FindObjectOfType<AudioManager>();
                 if (instance == null)
                 {
-                    instance = new GameObject("AudioManager").AddComponent<AudioManager>();
+                    // asked before the sound bundles came: the prefab made later takes over in its Awake
+                    instance = new GameObject("EmptyAudioManager").AddComponent<AudioManager>();
                 }
             }
             return instance;
