@@ -234,20 +234,26 @@ return guard, index, newindex, ensure, getpath, setpath
         {
             get
             {
-                int oldTop = lua.GetTop();
-                PushPath(fullPath);
-                object o = LuaScriptMgr.GetVarObject(L, -1);
-                lua.SetTop(oldTop);
-                return o;
+                lock (EngineLoop.FrameLock)
+                {
+                    int oldTop = lua.GetTop();
+                    PushPath(fullPath);
+                    object o = LuaScriptMgr.GetVarObject(L, -1);
+                    lua.SetTop(oldTop);
+                    return o;
+                }
             }
             set
             {
-                int oldTop = lua.GetTop();
-                PushRef(setpathRef);
-                lua.PushString(fullPath);
-                LuaScriptMgr.PushVarObject(L, value);
-                lua.PCall(2, 0, 0);
-                lua.SetTop(oldTop);
+                lock (EngineLoop.FrameLock)
+                {
+                    int oldTop = lua.GetTop();
+                    PushRef(setpathRef);
+                    lua.PushString(fullPath);
+                    LuaScriptMgr.PushVarObject(L, value);
+                    lua.PCall(2, 0, 0);
+                    lua.SetTop(oldTop);
+                }
             }
         }
 
@@ -292,9 +298,12 @@ return guard, index, newindex, ensure, getpath, setpath
 
         public object[] Call(params object[] args)
         {
-            int top = BeginPCall();
-            if (args != null) foreach (object a in args) LuaScriptMgr.PushVarObject(state.L, a);
-            return state.CallAt(top, args == null ? 0 : args.Length);
+            lock (EngineLoop.FrameLock)
+            {
+                int top = BeginPCall();
+                if (args != null) foreach (object a in args) LuaScriptMgr.PushVarObject(state.L, a);
+                return state.CallAt(top, args == null ? 0 : args.Length);
+            }
         }
         public object[] Call() { return Call(new object[0]); }
 

@@ -42,8 +42,17 @@ namespace UnityEngine
             return t;
         }
 
+        /// <summary>Held for the whole of a frame; the Lua stand-in takes it for calls from other
+        /// threads (socket and timer callbacks), so they run between frames, not inside one.</summary>
+        public static readonly object FrameLock = new object();
+
         /// <summary>Runs one frame.</summary>
         public static void Step()
+        {
+            lock (FrameLock) StepFrame();
+        }
+
+        static void StepFrame()
         {
             MainThreadId = Thread.CurrentThread.ManagedThreadId;
             Time.BeginFrame(FixedStep);
