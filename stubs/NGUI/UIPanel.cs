@@ -106,6 +106,9 @@ public class UICamera : MonoBehaviour
 
 	public static int currentTouchID = -1;
 	public static MouseOrTouch currentTouch = null;
+	// The camera that saw the current touch, and where its ray last hit a widget.
+	public static Camera currentCamera = null;
+	public static RaycastHit lastHit;
 }
 
 public class UIScrollView : MonoBehaviour
