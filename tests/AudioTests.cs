@@ -58,9 +58,7 @@ public class AudioTests
         List<string> warnings = StartWithSound();
         AudioManager audio = AudioManager.Instance;
 
-        audio.PlaySFX("sound_button", 1f, false);
-        audio.PlayMusic("Background", 0.4f, true);
-        audio.PlaySFX("sound_none", 1f, false);
+        GameHarness.Lua.DoFile("sfx");
 
         AudioSource sfx = SourceWith(audio.gameObject, "sound_button");
         AudioSource music = SourceWith(audio.gameObject, "Background");
