@@ -9,7 +9,8 @@
  *
  * VALUE "@a/b" is the object at that path below the prefab ("@" the prefab itself): the
  * GameObject, its Transform or its component of the member's type; "new Type" is a new object of
- * that type (an asset, e.g. a Material); other text is converted to the member's type.
+ * that type (an asset, e.g. a Material), "new Type NAME" one named NAME; a List member takes
+ * comma-separated values; other text is converted to the member's type.
  * The first item is mainAsset. Prefabs wait under an inactive holder, so they get no messages
  * and GameObject.Find does not see them; Instantiate gives active copies.
  */
@@ -89,9 +90,11 @@ namespace UnityEngine
                 else if (item.StartsWith("."))
                 {
                     string[] kv = item.Substring(1).Split(new[] { '=' }, 2);
-                    string[] tm = kv[0].Trim().Split('.');
+                    // the type may carry its namespace: the member is after the last dot
+                    int dot = kv[0].LastIndexOf('.');
+                    string[] tm = { kv[0].Substring(0, Math.Max(dot, 0)).Trim(), kv[0].Substring(dot + 1).Trim() };
                     GameObject owner = stack[stack.Count - 1];
-                    Component comp = kv.Length == 2 && tm.Length == 2 ? owner.GetComponent(tm[0]) : null;
+                    Component comp = kv.Length == 2 && dot > 0 ? owner.GetComponent(tm[0]) : null;
                     if (comp == null) throw new FormatException("line " + (n + 1) + ": no component " + tm[0] + " on " + owner.name);
                     members.Add((root, comp, tm[1], kv[1].Trim()));
                 }
@@ -131,17 +134,34 @@ namespace UnityEngine
             }
             if (f == null && p == null) throw new FormatException(comp.GetType().Name + " has no member " + member);
             Type type = f != null ? f.FieldType : p.PropertyType;
+            object v = Value(root, type, value);
+            if (f != null) f.SetValue(comp, v); else p.SetValue(comp, v);
+        }
+
+        static object Value(GameObject root, Type type, string value)
+        {
             object v;
-            if (value.StartsWith("@"))
+            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            {
+                var list = (System.Collections.IList)Activator.CreateInstance(type);
+                foreach (string item in value.Split(',')) list.Add(Value(root, type.GetGenericArguments()[0], item.Trim()));
+                v = list;
+            }
+            else if (value.StartsWith("@"))
             {
                 Transform at = value.Length == 1 ? root.transform : root.transform.Find(value.Substring(1));
                 if (at == null) throw new FormatException("no object " + value + " in " + root.name);
                 v = type == typeof(GameObject) ? at.gameObject : type == typeof(Transform) ? at : (object)at.gameObject.GetComponent(type);
             }
-            else if (value.StartsWith("new ")) v = Activator.CreateInstance(Component.FindType(value.Substring(4).Trim()), true);
+            else if (value.StartsWith("new "))
+            {
+                string[] tn = value.Substring(4).Trim().Split(new[] { ' ' }, 2);
+                v = Activator.CreateInstance(Component.FindType(tn[0]), true);
+                if (tn.Length == 2) ((Object)v).name = tn[1].Trim();
+            }
             else if (type.IsEnum) v = Enum.Parse(type, value);
             else v = Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
-            if (f != null) f.SetValue(comp, v); else p.SetValue(comp, v);
+            return v;
         }
     }
 
