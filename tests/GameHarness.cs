@@ -39,16 +39,7 @@ public static class GameHarness
         Application.persistentDataPath = dataFolder;
         Application.streamingAssetsPath = contentFolder ?? dataFolder;
         new GameObject("GlobalGenerator").AddComponent<GlobalGenerator>();
-        BindBuiltWraps();
         EngineLoop.Step();
-    }
-
-    // Until LuaBinder builds (the Lua-binding issue), registers every wrap that is in the build.
-    static void BindBuiltWraps()
-    {
-        foreach (Type t in typeof(AppFacade).Assembly.GetTypes())
-            if (t.Name.EndsWith("Wrap") && t.GetMethod("Register", new[] { typeof(IntPtr) }) is MethodInfo m && m.IsStatic)
-                m.Invoke(null, new object[] { Lua.lua.L });
     }
 
     public static LuaInterface.LuaScriptMgr Lua { get { return AppFacade.Instance.GetManager<LuaInterface.LuaScriptMgr>("LuaScriptMgr"); } }

@@ -39,6 +39,7 @@ namespace SimpleFramework.Manager
         {
             uluaMgr = AppFacade.Instance.GetManager<LuaScriptMgr>("LuaScriptMgr");
             uluaMgr.Start();
+            LuaBinder.Bind(uluaMgr.lua.L);
             if (!delegatesRegistered)
             {
                 DelegateFactory.Register(uluaMgr.lua.L);
