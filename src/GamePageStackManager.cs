@@ -233,12 +233,11 @@ public class GamePageStackManager : MonoBehaviour
 							HallPageStack.Instance.ExitPage();
 							TablePageStack.Instance.InitBasePage();
 						}
-
+						currentlevel = GamePageLevel.LEVEL_TABLE;
 					}else{
 						PageInMainGameStackpage();
 					}
 
-					currentlevel = GamePageLevel.LEVEL_TABLE;
 					break;
 
 				default:

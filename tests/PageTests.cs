@@ -14,10 +14,23 @@ public class PageTests
         // The desktop platform's layer (tests before may have left another one).
         Application.platform = RuntimePlatform.LinuxPlayer;
         typeof(CrossPlatformInterface).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
+        // Delayed calls that earlier tests queued on Loom's shared list do not reach this one.
+        ((System.Collections.IList)typeof(Loom).GetField("delayed", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
         GameHarness.Start(GameHarness.Folder("pages"));
         GamePageStackManager.gamePageHaveTableStack = true;
         // The scene's NGUI camera, parent of every page panel.
         gui = new GameObject("Camera") { tag = "GuiCamera" }.transform;
+    }
+
+    // Steps frames until the condition holds, giving the file reads (worker threads) real time too.
+    static void Until(Func<bool> done)
+    {
+        for (int i = 0; !done(); i++)
+        {
+            Assert.True(i < 3000, "condition not met");
+            EngineLoop.Step();
+            System.Threading.Thread.Sleep(1);
+        }
     }
 
     static void Lua(string chunk) { GameHarness.Lua.DoString(chunk); }
@@ -44,7 +57,7 @@ public class PageTests
         Lua("CommonPageStack.Instance:InitBasePage()");
         // The protocol files go to Lua at once, with their bytes.
         Assert.Equal("pb login=message Login {\n} pb room=message Room {}", Take());
-        GameHarness.Until(() => Panel("Common_Panel") != null && Panel("Common_Panel").GetComponent<BaseLua>() != null);
+        Until(() => Panel("Common_Panel") != null && Panel("Common_Panel").GetComponent<BaseLua>() != null);
         CommonPageStack page = CommonPageStack.Instance;
 
         Transform panel = Panel("Common_Panel");
@@ -60,7 +73,7 @@ public class PageTests
 
         // A dynamic panel is made shown and told OnShow; asked again, it is only shown again.
         Lua("CommonPageStack.Instance:CreateDynamicPageStackPanel('Tip_Panel', 'LKPY_Pages')");
-        GameHarness.Until(() => Take() == "Tip_Panel.OnShow()");
+        Until(() => Take() == "Tip_Panel.OnShow()");
         Assert.True(Panel("Tip_Panel").gameObject.activeSelf);
         Panel("Tip_Panel").gameObject.SetActive(false);
         Lua("CommonPageStack.Instance:CreateDynamicPageStackPanel('Tip_Panel', 'LKPY_Pages')");
@@ -74,5 +87,175 @@ public class PageTests
         Assert.Null(Panel("Common_Panel"));
         Assert.Null(Panel("Tip_Panel"));
         Assert.True(page == null);
+    }
+
+    [Fact]
+    public void MainLoadScreenRunsItsProgressIntoTheLoginPage()
+    {
+        StartPages();
+        Lua("GamePageStackManager.Instance:GoEnterNextGamePage()");
+        Until(() => Panel("Game_MainLoad_Panel_New") != null);
+        Assert.Equal(1, Level());
+        Transform panel = Panel("Game_MainLoad_Panel_New");
+        UISlider bar = panel.Find("Dynamic/Bar").GetComponent<UISlider>();
+        UILabel content = panel.Find("Dynamic/Content").GetComponent<UILabel>();
+        Assert.Equal(16, panel.Find("Fix/bk_mainload").GetComponent<UITexture>().mainTexture.width);
+        Assert.Equal(1142, panel.Find("Fix/bk_mainload").GetComponent<UITexture>().width);
+        Assert.Equal(6, panel.Find("Dynamic/GameObject/Title_Texture").GetComponent<UITexture>().mainTexture.width);
+
+        // Once the network check passed, the bar fills and at 100 % the login page comes.
+        ioo.gameManager.checknetworksuccess = true;
+        Until(() => Level() == 2);
+        Assert.Equal(1f, bar.value);
+        Assert.Equal("正在加载资源......", content.text);
+        Assert.Equal("LoginPageStack.OnEnterPage() LoginPageStack.OnShowPageMainView()", Take());
+        GameHarness.Frames(1);
+        Assert.Null(Panel("Game_MainLoad_Panel_New"));
+        Assert.Null(GameObject.Find("MainLoadPageStack"));
+        // The login page made its panel meanwhile.
+        Until(() => Panel("Login_Panel") != null);
+    }
+
+    // Calls a manager method from Lua and waits until the page it opens has made its panel.
+    static string Go(string call, string panel)
+    {
+        Lua("GamePageStackManager.Instance:" + call + "()");
+        if (panel != null) Until(() => Panel(panel) != null && Panel(panel).GetComponent<BaseLua>() != null);
+        GameHarness.Frames(2);
+        return Take();
+    }
+
+    static void ToLogin()
+    {
+        Lua("GamePageStackManager.Instance:PageInMainLoadStackpage()");
+        Until(() => Panel("Game_MainLoad_Panel_New") != null);
+        Go("PageGotoLoginStackpage", null);
+        Assert.Equal(2, Level());
+    }
+
+    [Fact]
+    public void NavigationMovesBetweenLoginHallTableAndGame()
+    {
+        StartPages();
+        ToLogin();
+        Assert.Null(GameObject.Find("MainLoadPageStack"));
+
+        Assert.Equal("CommonPageStack.OnShowPageWaitView() LoginPageStack.OnExitPage() HallPageStack.OnEnterPage()"
+            + " HallPageStack.OnShowPageMainView() CommonPageStack.OnHiddenPageWaitView()", Go("GoEnterNextGamePage", "Hall_Panel"));
+        Assert.Equal(3, Level());
+        Assert.Equal("CommonPageStack.OnShowPageWaitView() Hall_Panel.OnPanelDestory() HallPageStack.OnExitPage() TablePageStack.OnEnterPage()"
+            + " TablePageStack.OnShowPageMainView() CommonPageStack.OnHiddenPageWaitView()", Go("GoEnterNextGamePage", "Table_Panel"));
+        Assert.Equal(4, Level());
+        Assert.Null(Panel("Hall_Panel"));
+        Assert.Equal("CommonPageStack.OnShowPageOnLoadingView() Table_Panel.OnPanelDestory() TablePageStack.OnExitPage() GamePageStack.OnEnterPage()"
+            + " GamePageStack.OnShowPageMainView() CommonPageStack.OnHiddenPageWaitView()", Go("PageInMainGameStackpage", "Game_Panel"));
+        Assert.Equal(5, Level());
+        Assert.Equal("CommonPageStack.OnShowPageWaitView() Game_Panel.OnPanelDestory() GamePageStack.OnExitPage() TablePageStack.OnEnterPage()"
+            + " TablePageStack.OnShowPageMainView() CommonPageStack.OnHiddenPageWaitView()", Go("GoBackGamePage", "Table_Panel"));
+        Assert.Equal(4, Level());
+        Assert.Null(GameObject.Find("GamePageStack"));
+        Go("PageGotoHallStackpage", "Hall_Panel");
+        Assert.Equal(3, Level());
+        Assert.Null(GameObject.Find("TablePageStack"));
+
+        // Without a table stack, next from the hall goes into the game, and the level says so.
+        Lua("GamePageStackManager.gamePageHaveTableStack = false");
+        Go("GoEnterNextGamePage", "Game_Panel");
+        Assert.Equal(5, Level());
+        Go("PagePopToLoginStackpage", "Login_Panel");
+        Assert.Equal(2, Level());
+        Assert.Null(GameObject.Find("GamePageStack"));
+        Lua("GamePageStackManager.gamePageHaveTableStack = true");
+
+        // At the hall, going into the game asks Lua for the user's state: only 2 to 5 go.
+        Go("GoEnterNextGamePage", "Hall_Panel");
+        Assert.Equal("", Go("PageInMainGameStackpage", null));
+        Assert.Equal(3, Level());
+        Lua("userState = 3");
+        Assert.StartsWith("CommonPageStack.OnShowPageOnLoadingView() GamePageStackManager.LoadNextPageStackLua(3) Hall_Panel.OnPanelDestory()",
+            Go("PageInMainGameStackpage", "Game_Panel"));
+        Assert.Equal(5, Level());
+        Assert.Equal(5, (int)(double)GameHarness.Lua.lua.DoString("return GamePageStackManager.Instance:GetCurrentlevel()")[0]);
+
+        // A game error pops every page back to the login page.
+        Go("PagePopToLoginStackForGameError", "Login_Panel");
+        Assert.Equal(2, Level());
+        Assert.Null(GameObject.Find("GamePageStack"));
+        Assert.Null(GameObject.Find("HallPageStack"));
+    }
+
+    [Fact]
+    public void EscapeKeyGoesBackOrAsksLuaAndAPauseOver30SecondsReturnsToTheHall()
+    {
+        StartPages();
+        ToLogin();
+        // The last press was long ago (the 3 s limit runs on real time).
+        FieldInfo lastEscape = typeof(GamePageStackManager).GetField("mLastEscapeTime", BindingFlags.Instance | BindingFlags.NonPublic);
+        lastEscape.SetValue(GamePageStackManager.Instance, -10f);
+        Input.PressKey(KeyCode.Escape);
+        GameHarness.Frames(1);
+        Assert.Equal("GamePageStackManager.OnAndroidEscape(2)", Take());
+        // A second press within 3 s is not taken.
+        Input.PressKey(KeyCode.Escape);
+        GameHarness.Frames(1);
+        Assert.Equal("", Take());
+
+        Go("GoEnterNextGamePage", "Hall_Panel");
+        Go("GoEnterNextGamePage", "Table_Panel");
+        GameObject manager = GamePageStackManager.Obj;
+        // Back within 30 s: the level stays.
+        manager.SendMessage("OnApplicationPause", true);
+        manager.SendMessage("OnApplicationPause", false);
+        Assert.Equal(4, Level());
+        Assert.Equal("", Take());
+        // Back after 30 s at table level: Lua stands the player up and the hall comes.
+        manager.SendMessage("OnApplicationPause", true);
+        FieldInfo paused = typeof(GamePageStackManager).GetField("pauseStatusInBackgroundTime", BindingFlags.Instance | BindingFlags.NonPublic);
+        paused.SetValue(GamePageStackManager.Instance, DateTime.Now.AddSeconds(-31));
+        manager.SendMessage("OnApplicationPause", false);
+        Assert.Equal(3, Level());
+        Assert.StartsWith("GamePageStackManager.OnApplicationPauseStandUP(3) CommonPageStack.OnShowPageWaitView()", Take());
+        Until(() => Panel("Hall_Panel") != null && Panel("Hall_Panel").GetComponent<BaseLua>() != null);
+
+        // At the hall, Escape goes back a page.
+        lastEscape.SetValue(GamePageStackManager.Instance, -10f);
+        Input.PressKey(KeyCode.Escape);
+        GameHarness.Frames(1);
+        Assert.Equal(2, Level());
+    }
+
+    [Fact]
+    public void PanelAnimationTweensInAndUIViewportFollowsItsCorners()
+    {
+        StartPages();
+        Lua("CommonPageStack.Instance:CreateDynamicPageStackPanel('Tip_Panel', 'LKPY_Pages')");
+        Until(() => Panel("Tip_Panel") != null && Panel("Tip_Panel").GetComponent<BaseLua>() != null);
+        Transform tip = Panel("Tip_Panel");
+        Assert.True(tip.localScale.x < 1f);
+        GameHarness.Frames(15);
+        Assert.Equal(Vector3.one, tip.localScale);
+        Assert.Equal(1f, tip.GetComponent<UIPanel>().alpha);
+        // Shown again, it tweens in again from nothing.
+        tip.gameObject.SetActive(false);
+        tip.gameObject.SetActive(true);
+        Assert.Equal(Vector3.zero, tip.localScale);
+        GameHarness.Frames(1);
+        Assert.InRange(tip.GetComponent<UIPanel>().alpha, 0.01f, 0.99f);
+
+        // The scene's cameras: an orthographic source 10 units high and a viewport camera.
+        Camera source = new GameObject("Main Camera", typeof(Camera)) { tag = "MainCamera" }.GetComponent<Camera>();
+        source.orthographic = true;
+        source.orthographicSize = 5f;
+        GameObject view = new GameObject("Viewport", typeof(Camera));
+        UIViewport viewport = view.AddComponent<UIViewport>();
+        viewport.topLeft = new GameObject("TL").transform;
+        viewport.bottomRight = new GameObject("BR").transform;
+        viewport.topLeft.position = new Vector3(-7.5f, 2.5f, 0);
+        viewport.bottomRight.position = new Vector3(0, -2.5f, 0);
+        viewport.fullSize = 2f;
+        GameHarness.Frames(2);
+        Camera cam = view.GetComponent<Camera>();
+        Assert.Equal(new Rect(0, 0.25f, 0.5f, 0.5f), cam.rect);
+        Assert.Equal(1f, cam.orthographicSize);
     }
 }

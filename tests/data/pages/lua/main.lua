@@ -30,6 +30,9 @@ local function page(name, panel)
 	function t.OnLoadPageResourceNewResourceV2() return "LKPY_Pages" end
 	function t.OnLoadPagePanelAssetBundleList() return "LKPY_Pages" end
 	function t.OnLoadPagePanel() return panel end
+	for _, h in ipairs({ "OnLoadPageUITextureConfig", "OnLoadPageUITexture2D", "OnLoadPageUIAtlasResource", "OnLoadPageUIAtlasPrefabName" }) do
+		t[h] = function() end
+	end
 	hooks(panel, { "OnShow", "OnPanelDestory" })
 	return t
 end
