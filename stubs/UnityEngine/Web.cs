@@ -43,7 +43,9 @@ namespace UnityEngine
         public WWW(string url, WWWForm form)
         {
             this.url = url;
-            Task.Run(() => Load(form == null ? null : form.Content()));
+            // A local file is read at once (done by the next frame); a web request runs on a worker.
+            if (url.StartsWith("file://") || !url.Contains("://")) Load(null).Wait();
+            else Task.Run(() => Load(form == null ? null : form.Content()));
         }
         public WWW(string url, byte[] postData) { this.url = url; Task.Run(() => Load(new ByteArrayContent(postData))); }
 
