@@ -50,6 +50,7 @@ public class UISpriteData
 public class UIAtlas : MonoBehaviour
 {
 	public List<UISpriteData> spriteList = new List<UISpriteData>();
+	public Material spriteMaterial = new Material((Shader)null);
 
 	public UISpriteData GetSprite(string name)
 	{
