@@ -98,9 +98,9 @@ public class NetTests : IDisposable
         object room = RoomProtocol.GetInstance();
         Call("NetTest.Room", "ConnectToRoom", "127.0.0.1", server.Port);
         Wait(() => Count("net: room connected") == 1, false);
-        GameHarness.Frames(2);
+        // the socket thread queues the detecting start after telling Lua
         NetworkDetecting detecting = ioo.gameManager.GetComponent<NetworkDetecting>();
-        Assert.Equal("127.0.0.1", Field(detecting, "ip"));
+        Wait(() => "127.0.0.1".Equals(Field(detecting, "ip")));
 
         Call("NetTest.Room", "sendMessageToRoom", 0x020304, "fire");
         Wait(() => Logged("room 131844 fire"));

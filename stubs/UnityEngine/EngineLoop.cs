@@ -156,6 +156,7 @@ namespace UnityEngine
         internal bool ReadyThisFrame()
         {
             if (finished || !owner.isActiveAndEnabled && owner.gameObject != null && !owner.gameObject.activeInHierarchy) return false;
+            if (steppedFrame == Time.frameCount) return false;  // a yield resumes in a later frame
             switch (waitingOn)
             {
                 case WaitForSeconds _: return Time.time >= resumeAt;
@@ -163,7 +164,7 @@ namespace UnityEngine
                 case Coroutine c: return c.finished;
                 case AsyncOperation a: return a.isDone;
                 case CustomYieldInstruction y: return !y.keepWaiting;
-                default: return steppedFrame != Time.frameCount;  // null waits for the next frame
+                default: return true;
             }
         }
 
