@@ -137,6 +137,14 @@ public abstract class UITweener : MonoBehaviour
 		comp.enabled = true;
 		return comp;
 	}
+
+	// A tween begun with no duration jumps to its end at once.
+	protected void FinishIfInstant()
+	{
+		if (duration > 0f) return;
+		Sample(1f, true);
+		enabled = false;
+	}
 }
 
 public class TweenScale : UITweener
@@ -153,11 +161,7 @@ public class TweenScale : UITweener
 		TweenScale comp = UITweener.Begin<TweenScale>(go, duration);
 		comp.from = comp.value;
 		comp.to = scale;
-		if (duration <= 0f)
-		{
-			comp.Sample(1f, true);
-			comp.enabled = false;
-		}
+		comp.FinishIfInstant();
 		return comp;
 	}
 }
@@ -176,11 +180,7 @@ public class TweenPosition : UITweener
 		TweenPosition comp = UITweener.Begin<TweenPosition>(go, duration);
 		comp.from = comp.value;
 		comp.to = pos;
-		if (duration <= 0f)
-		{
-			comp.Sample(1f, true);
-			comp.enabled = false;
-		}
+		comp.FinishIfInstant();
 		return comp;
 	}
 }
@@ -233,11 +233,7 @@ public class TweenAlpha : UITweener
 		TweenAlpha comp = UITweener.Begin<TweenAlpha>(go, duration);
 		comp.from = comp.value;
 		comp.to = alpha;
-		if (duration <= 0f)
-		{
-			comp.Sample(1f, true);
-			comp.enabled = false;
-		}
+		comp.FinishIfInstant();
 		return comp;
 	}
 }
