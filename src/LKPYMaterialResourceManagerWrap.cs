@@ -14,6 +14,10 @@ public class LKPYMaterialResourceManagerWrap
 
 		LuaField[] fields = new LuaField[]
 		{
+			new LuaField("Instance", get_Instance, null),
+			new LuaField("playerBulletMaterialList", get_playerBulletMaterialList, null),
+			new LuaField("myBulletMaterialList", get_myBulletMaterialList, null),
+			new LuaField("meirenyuMaterialList", get_meirenyuMaterialList, null),
 		};
 
 		LuaScriptMgr.RegisterLib(L, "LKPYMaterialResourceManager", typeof(LKPYMaterialResourceManager), regs, fields, typeof(UnityEngine.MonoBehaviour));
@@ -23,6 +27,73 @@ public class LKPYMaterialResourceManagerWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, classType);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_Instance(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, LKPYMaterialResourceManager.Instance);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_playerBulletMaterialList(IntPtr L)
+	{
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		LKPYMaterialResourceManager obj = (LKPYMaterialResourceManager)o;
+
+		if (obj == null)
+		{
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+
+			if (types == LuaTypes.LUA_TTABLE)
+				LuaDLL.luaL_error(L, "unknown member name playerBulletMaterialList");
+			else
+				LuaDLL.luaL_error(L, "attempt to index playerBulletMaterialList on a nil value");
+		}
+
+		LuaScriptMgr.PushArray(L, obj.playerBulletMaterialList);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_myBulletMaterialList(IntPtr L)
+	{
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		LKPYMaterialResourceManager obj = (LKPYMaterialResourceManager)o;
+
+		if (obj == null)
+		{
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+
+			if (types == LuaTypes.LUA_TTABLE)
+				LuaDLL.luaL_error(L, "unknown member name myBulletMaterialList");
+			else
+				LuaDLL.luaL_error(L, "attempt to index myBulletMaterialList on a nil value");
+		}
+
+		LuaScriptMgr.PushArray(L, obj.myBulletMaterialList);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_meirenyuMaterialList(IntPtr L)
+	{
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		LKPYMaterialResourceManager obj = (LKPYMaterialResourceManager)o;
+
+		if (obj == null)
+		{
+			LuaTypes types = LuaDLL.lua_type(L, 1);
+
+			if (types == LuaTypes.LUA_TTABLE)
+				LuaDLL.luaL_error(L, "unknown member name meirenyuMaterialList");
+			else
+				LuaDLL.luaL_error(L, "attempt to index meirenyuMaterialList on a nil value");
+		}
+
+		LuaScriptMgr.PushArray(L, obj.meirenyuMaterialList);
 		return 1;
 	}
 }

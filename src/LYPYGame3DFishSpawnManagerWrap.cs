@@ -14,6 +14,7 @@ public class LYPYGame3DFishSpawnManagerWrap
 
 		LuaField[] fields = new LuaField[]
 		{
+			new LuaField("Instance", get_Instance, null),
 		};
 
 		LuaScriptMgr.RegisterLib(L, "LYPYGame3DFishSpawnManager", typeof(LYPYGame3DFishSpawnManager), regs, fields, typeof(Com.Garledor.Huanle.MJ.SpawnManager));
@@ -23,6 +24,13 @@ public class LYPYGame3DFishSpawnManagerWrap
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, classType);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_Instance(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, LYPYGame3DFishSpawnManager.Instance);
 		return 1;
 	}
 }

@@ -9,6 +9,10 @@ public class SceneControllerWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("InitSpeed", InitSpeed),
+			new LuaMethod("StartLineMove", StartLineMove),
+			new LuaMethod("StopMove", StopMove),
+			new LuaMethod("ContinuationMove", ContinuationMove),
 			new LuaMethod("GetClassType", GetClassType),
 		};
 
@@ -24,5 +28,42 @@ public class SceneControllerWrap
 	{
 		LuaScriptMgr.Push(L, classType);
 		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int InitSpeed(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		SceneController obj = (SceneController)LuaScriptMgr.GetUnityObjectSelf(L, 1, "SceneController");
+		float arg0 = (float)LuaScriptMgr.GetNumber(L, 2);
+		obj.InitSpeed(arg0);
+		return 0;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int StartLineMove(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		SceneController obj = (SceneController)LuaScriptMgr.GetUnityObjectSelf(L, 1, "SceneController");
+		obj.StartLineMove();
+		return 0;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int StopMove(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		SceneController obj = (SceneController)LuaScriptMgr.GetUnityObjectSelf(L, 1, "SceneController");
+		obj.StopMove();
+		return 0;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int ContinuationMove(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		SceneController obj = (SceneController)LuaScriptMgr.GetUnityObjectSelf(L, 1, "SceneController");
+		obj.ContinuationMove();
+		return 0;
 	}
 }

@@ -9,20 +9,67 @@ public class TablePageStackWrap
 	{
 		LuaMethod[] regs = new LuaMethod[]
 		{
+			new LuaMethod("GetCurrentPageLevel", GetCurrentPageLevel),
+			new LuaMethod("New", _CreateTablePageStack),
 			new LuaMethod("GetClassType", GetClassType),
+			new LuaMethod("__eq", Lua_Eq),
 		};
 
 		LuaField[] fields = new LuaField[]
 		{
+			new LuaField("Obj", get_Obj, null),
+			new LuaField("Instance", get_Instance, null),
 		};
 
 		LuaScriptMgr.RegisterLib(L, "TablePageStack", typeof(TablePageStack), regs, fields, typeof(BasePage));
 	}
 
 	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int _CreateTablePageStack(IntPtr L)
+	{
+		LuaDLL.luaL_error(L, "TablePageStack class does not have a constructor function");
+		return 0;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
 	static int GetClassType(IntPtr L)
 	{
 		LuaScriptMgr.Push(L, classType);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_Obj(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, TablePageStack.Obj);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int get_Instance(IntPtr L)
+	{
+		LuaScriptMgr.Push(L, TablePageStack.Instance);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int GetCurrentPageLevel(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 1);
+		TablePageStack obj = (TablePageStack)LuaScriptMgr.GetUnityObjectSelf(L, 1, "TablePageStack");
+		GamePageLevel o = obj.GetCurrentPageLevel();
+		LuaScriptMgr.Push(L, o);
+		return 1;
+	}
+
+	[MonoPInvokeCallbackAttribute(typeof(LuaCSFunction))]
+	static int Lua_Eq(IntPtr L)
+	{
+		LuaScriptMgr.CheckArgsCount(L, 2);
+		UnityEngine.Object obj1 = LuaScriptMgr.GetLuaObject(L, 1) as UnityEngine.Object;
+		UnityEngine.Object obj2 = LuaScriptMgr.GetLuaObject(L, 2) as UnityEngine.Object;
+		bool o = obj1 == obj2;
+		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 }

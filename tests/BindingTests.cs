@@ -72,14 +72,13 @@ public class BindingTests
     [Fact]
     public void DebuggerLogsTheFormattedTextAtEachLevel()
     {
+        Start();
         var logs = new List<string>();
         Application.LogCallback keep = (text, stack, type) => logs.Add(type + " " + text);
         Application.logMessageReceived += keep;
         try
         {
-            Debugger.Log("{0} caught {1}", "net", 3);
-            Debugger.LogWarning("seat {0}", 2);
-            Debugger.LogError("{0}", "lost");
+            GameHarness.Lua.CallLuaFunction("Binding.Log");
         }
         finally { Application.logMessageReceived -= keep; }
 

@@ -66,7 +66,7 @@ public class ComponentTests
         child.widgetComponent = new[] { new GameObject("c") };
         e.widgetComponent = r.widgetComponent;
         e.childReference = new[] { child };
-        object[] found = lua.CallLuaFunction("References", r, e);
+        object[] found = lua.CallLuaFunction("References");
         GameObject b = r.widgetComponent[1], c = child.widgetComponent[0];
         Assert.Equal(new object[] { b, true, b, c, c, null, true }, found);
     }

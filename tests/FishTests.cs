@@ -86,17 +86,17 @@ public class FishTests
 		BulletContainer bullet = LYPYGameSpawnManager.OnSpwanBullet();
 		Assert.True(bullet.gameObject.activeSelf);
 		Assert.Equal(new Vector3(36, 1, 36), LYPYGameSpawnManager.OnSpwanBulletNet().transform.localScale);
-		Assert.Equal(new Vector3(0.1f, 0.1f, 0.1f), LYPYGameSpawnManager.OnSpwanCatchFishScore().transform.localScale);
 		GameObject coin = LYPYGameSpawnManager.OnSpwanCoin();
 		spawn.OnRecycle(coin);
 		Assert.False(coin.activeSelf);
 		Assert.Same(coin, LYPYGameSpawnManager.OnSpwanCoin());
 
 		LYPYGameUISpawnManager ui = new GameObject("UISpawn").AddComponent<LYPYGameUISpawnManager>();
-		object[] r = Lua("PoolFromLua", spawn, ui);
+		object[] r = Lua("PoolFromLua");
 		Assert.Equal(true, r[0]);
 		Assert.Equal("NewCoin", ((GameObject)r[1]).name);
 		Assert.Null(r[2]);
+		Assert.Equal(new Vector3(0.1f, 0.1f, 0.1f), ((GameObject)r[3]).transform.localScale);
 		Assert.Equal(Vector3.one, LYPYGameUISpawnManager.OnSpwanCatchFishScore().transform.localScale);
 
 		UISpawnManager uiSpawn = new GameObject("UISpawnManager").AddComponent<UISpawnManager>();
@@ -132,8 +132,7 @@ public class FishTests
 		Assert.Equal(new Vector3(180, 30, 0), fish.transform.position);
 		Assert.Equal("remove 11", Calls());
 
-		Assert.Same(fish.gameObject, fishPool.Fetch("FishKind3"));
-		Lua("LineFish", fish);
+		Assert.Same(fish, Lua("LineFish")[0]);
 		GameHarness.Until(() => !fish.gameObject.activeSelf);
 		Assert.Equal(new Vector3(0, 90, 0), fish.transform.position);
 		Assert.Equal("remove 11;remove 12", Calls());
@@ -213,8 +212,7 @@ public class FishTests
 	public void BulletFliesSpawnsANetOnAFishAndTheNetSendsItsCatchAndIsRecycled()
 	{
 		StartWorld();
-		BulletContainer bullet = LYPYGameSpawnManager.OnSpwanBullet();
-		Lua("SetupBullet", bullet);
+		BulletContainer bullet = (BulletContainer)Lua("SetupBullet")[0];
 		Assert.Equal(BulletKind.BULLET_KIND_3_NORMAL, bullet.bullet_kind);
 		GameHarness.Frames(10);
 		Assert.Equal(-80f, bullet.transform.position.y, 3);
@@ -228,7 +226,7 @@ public class FishTests
 		Trigger(net, other.gameObject);
 		GameHarness.Frames(7);
 		Assert.Equal("net 7 2 10 2", Calls());
-		Assert.Equal(new ArrayList { 11, 12 }, (ArrayList)GameHarness.Lua.lua["netList"]);
+		Assert.Equal("11,12", GameHarness.Lua.lua["netList"]);
 		GameHarness.Until(() => !net.gameObject.activeSelf, 2f);
 	}
 
@@ -252,7 +250,6 @@ public class FishTests
 		LKPYMaterialResourceManager materials = new GameObject("Materials").AddComponent<LKPYMaterialResourceManager>();
 		materials.meirenyuMaterialList = new[] { Mat("meirenyu") };
 		FishSpecialEffectAnimation effect = new GameObject("Effect").AddComponent<FishSpecialEffectAnimation>();
-		effect.effectMaterial = LKPYMaterialResourceManager.Instance.meirenyuMaterialList[0];
 		DingEffectGroup group = new GameObject("Ding").AddComponent<DingEffectGroup>();
 		FishSpecialEffectAnimation[] six = Enumerable.Range(1, 6).Select(i =>
 		{
@@ -287,7 +284,7 @@ public class FishTests
 		foreach (FishContainer f in new[] { seed, big, dead }.Concat(small)) Trigger(net, f.gameObject);
 		GameHarness.Frames(7);
 		// A higher kind and a caught fish are left out; the limit of 1 lets two in besides the seed.
-		Assert.Equal(new ArrayList { 1, 4, 5 }, (ArrayList)GameHarness.Lua.lua["netList"]);
+		Assert.Equal("1,4,5", GameHarness.Lua.lua["netList"]);
 
 		// Another seat's bullet: no net list, unless this client sends for that seat's android.
 		BulletContainer shot = LYPYGameSpawnManager.OnSpwanBullet();

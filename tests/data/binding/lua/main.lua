@@ -21,3 +21,9 @@ end
 function Binding.OnObject(go)
     Binding.got = go
 end
+
+function Binding.Log()
+    Debugger.Log("{0} caught {1}", "net", 3)
+    Debugger.LogWarning("seat {0}", 2)
+    Debugger.LogError("{0}", "lost")
+end

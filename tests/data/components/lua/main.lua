@@ -28,7 +28,9 @@ function MutableCalls(c)
     return c.activeCount
 end
 
-function References(r, e)
+function References()
+    local r = UnityEngine.GameObject.Find("WidgetReference"):GetComponent("WidgetReference")
+    local e = UnityEngine.GameObject.Find("WidgetReferenceExt"):GetComponent("WidgetReferenceExt")
     return r:GetGameObjectByName("b"), r:GetComponentByName("b", "UnityEngine.Transform") ~= nil,
         e:GetGameObjectByIndex(1), e:Find("child", 0), e:GetChildReferenceByIndex(0):Find("c"),
         e:Find("missing"), e:Find("a", "UnityEngine.Transform") ~= nil

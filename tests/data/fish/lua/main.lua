@@ -18,17 +18,21 @@ GameBulletSendWeiget = {
 	BossFishOnTriggerEnter = function(go, id) note("bossEnter", id) end,
 	BossFishOnTriggerExit = function(go, id) note("bossExit", id) end,
 	CatchNetFishListSendServer = function(bid, kind, mul, charid, list)
-		netList = list
+		local ids = {}
+		for i = 0, list.Count - 1 do ids[#ids + 1] = list:get_Item(i) end
+		netList = table.concat(ids, ",")
 		note("net", bid, kind, mul, charid)
 	end,
 }
 
-function PoolFromLua(mgr, ui)
+function PoolFromLua()
+	local mgr = LYPYGameSpawnManager.Instance
+	local ui = UnityEngine.GameObject.Find("UISpawn"):GetComponent("LYPYGameUISpawnManager")
 	local a = mgr:Fetch("NewCoin", nil)
 	mgr:OnRecycle(a)
 	local b = mgr:Fetch("NewCoin", nil)
 	ui.caches = mgr.caches
-	return a == b, ui:Fetch("NewCoin", nil), mgr:Fetch("NoSuchPrefab", nil)
+	return a == b, ui:Fetch("NewCoin", nil), mgr:Fetch("NoSuchPrefab", nil), LYPYGameSpawnManager.OnSpwanCatchFishScore()
 end
 
 function SetupFish(fish, points)
@@ -40,11 +44,13 @@ function SetupFish(fish, points)
 	return move:StartBEZIERMove()
 end
 
-function LineFish(fish)
+function LineFish()
+	local fish = LYPYGame3DFishSpawnManager.Instance:Fetch("FishKind3", nil):GetComponent("FishContainer")
 	fish:InitFishSpeed(20)
 	fish:InitSwitchSceenFish(3, 12, 180)
 	fish.moveController.moveEndPosition = {x = 0, y = 90, z = 0}
 	fish.moveController:StartLineMove()
+	return fish
 end
 
 function Freeze(fish, stop)
@@ -55,7 +61,8 @@ function LookFish(fish, id, kind) fish:Init3DModeFish(id, kind, 0) end
 
 function Fire(gun, angle) gun:StartMoveAction(angle) end
 
-function SetupBullet(b)
+function SetupBullet()
+	local b = LYPYGameSpawnManager.OnSpwanBullet()
 	b:InitLocalPosition({x = 0, y = -100, z = 0})
 	b:InitLocalRotation(0)
 	b:InitBulletSpeed(1)
@@ -66,6 +73,7 @@ function SetupBullet(b)
 	c.bullet_kind = 2
 	c.bullet_mulriple = 10
 	c.char_id = 2
+	return b
 end
 
 function Qipao(q, show)
@@ -73,6 +81,7 @@ function Qipao(q, show)
 end
 
 function Effect(e, group)
+	e.effectMaterial = LKPYMaterialResourceManager.Instance.meirenyuMaterialList[1]
 	e.columnXSize = 4
 	e.columnYSize = 2
 	e.frameSpeed = 10
