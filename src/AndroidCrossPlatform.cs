@@ -241,7 +241,7 @@ public class AndroidCrossPlatform : CrossPlatform
         catch (System.Exception exception)
         {
             UnityEngine.Debug.LogException(exception);
-            return base.OnAchivePlatformFileDir();
+            return base.OnAchivePlatformVersion();
         }
     }
 

@@ -21,7 +21,7 @@ public class EventDelegateCallbackComponent : MonoBehaviour
 
 	public void EventDelegateRemoveALLCallLuaFunction(List<EventDelegate> list)
 	{
-		foreach (EventDelegate del in added) list.Remove(del);
-		added.Clear();
+		// Only what left this list leaves the record; other lists keep theirs.
+		foreach (EventDelegate del in added.ToArray()) if (list.Remove(del)) added.Remove(del);
 	}
 }

@@ -15,21 +15,21 @@ public class UIScrollViewListenerCallLuaFunction : MonoBehaviour
 
 	public void UIScrollViewOnDragStarted()
 	{
-		ScrollView.onDragStarted = () => DragStartedDelegateCallbackfunction.Call();
+		ScrollView.onDragStarted = () => { if (DragStartedDelegateCallbackfunction != null) DragStartedDelegateCallbackfunction.Call(); };
 	}
 
 	public void UIScrollViewOnDragFinished()
 	{
-		ScrollView.onDragFinished = () => DragFinisheddDelegateCallbackfunction.Call();
+		ScrollView.onDragFinished = () => { if (DragFinisheddDelegateCallbackfunction != null) DragFinisheddDelegateCallbackfunction.Call(); };
 	}
 
 	public void UIScrollViewOnMomentumMove()
 	{
-		ScrollView.onMomentumMove = () => MomentumMoveDelegateCallbackfunction.Call();
+		ScrollView.onMomentumMove = () => { if (MomentumMoveDelegateCallbackfunction != null) MomentumMoveDelegateCallbackfunction.Call(); };
 	}
 
 	public void UIScrollViewOnStoppedMoving()
 	{
-		ScrollView.onStoppedMoving = () => StoppedMovingDelegateCallbackfunction.Call();
+		ScrollView.onStoppedMoving = () => { if (StoppedMovingDelegateCallbackfunction != null) StoppedMovingDelegateCallbackfunction.Call(); };
 	}
 }

@@ -105,12 +105,17 @@ public class ComponentTests
         LuaScriptMgr lua = Start();
         var c = Add<EventDelegateCallbackComponent>();
         var list = new System.Collections.Generic.List<EventDelegate> { new EventDelegate(() => { }) };
+        var other = new System.Collections.Generic.List<EventDelegate>();
         lua.CallLuaFunction("Delegates", c, list);
+        lua.CallLuaFunction("Delegates", c, other);
         EventDelegate.Execute(list);
         lua.CallLuaFunction("DelegatesRemoved", c, list);
+        lua.CallLuaFunction("DelegatesRemoved", c, other);
         EventDelegate.Execute(list);
+        EventDelegate.Execute(other);
         Assert.Equal(new object[] { "fired" }, Calls(lua));
         Assert.Single(list);
+        Assert.Empty(other);
     }
 
     [Fact]

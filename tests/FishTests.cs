@@ -154,9 +154,16 @@ public class FishTests
 		}
 		Assert.Equal("bigEnter 21;bigExit 21;bossEnter 22;bossExit 22", Calls());
 
+		// Recycled by a wall in mid-move, then fetched again and moved: only the new move runs.
+		Lua("SetupFish", plain, 3);
+		GameHarness.Frames(60);
 		Trigger(plain, new GameObject("LeftFishWall", typeof(BoxCollider)));
 		Assert.False(plain.gameObject.activeSelf);
 		Assert.Same(plain.gameObject, fishPool.Fetch("FishKind3"));
+		Lua("LineFish", plain);
+		GameHarness.Until(() => !plain.gameObject.activeSelf);
+		Assert.Equal(new Vector3(0, 90, 0), plain.transform.position);
+		Assert.EndsWith("bossExit 22;remove 12", Calls());
 	}
 
 	[Fact]

@@ -122,8 +122,12 @@ public class PlatformTests : IDisposable
     [Fact]
     public void AndroidReachesTheJavaBridgeAndAPurchaseStaysUnpaid()
     {
+        // The data folder's android.json answers the network check and the account.
         Start(RuntimePlatform.Android);
-        Call("Android");
+        Assert.DoesNotContain(logs, l => l.Contains("Update failed"));
+        object[] answers = Call("Android");
+        Assert.Equal(true, answers[1]);
+        Assert.Equal("Tommy", Assert.IsType<AccountBean>(answers[2]).mNickName);
         var calls = AndroidBridge.Calls.Select(c => c.Method + "(" + string.Join(",", c.Args) + ")").ToList();
         Assert.Contains("OnLoginAccount(player1,secret)", calls);
         Assert.Contains("PurchasePacketIDWith1SDKPay(12,600,gold,2)", calls);

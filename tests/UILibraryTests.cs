@@ -223,7 +223,7 @@ public class UILibraryTests
     [Fact]
     public void DisplayWidgetsShowTheirValues()
     {
-        GameHarness.Start(GameHarness.Folder());
+        GameHarness.Start(GameHarness.Folder("ui"));
 
         MJUIProgressBar bar = Make<MJUIProgressBar>("bar");
         bar.gameObject.AddComponent<UISlider>();
@@ -241,20 +241,16 @@ public class UILibraryTests
         star.Count = 1;
         Assert.Equal(new[] { true, false, false }, System.Array.ConvertAll(star.stars, s => s.gameObject.activeSelf));
 
-        // "12" in the gold font: sprites from the atlas, laid out with the 12-pixel overlap.
-        UIAtlas atlas = Atlas(("font_index_1", 30, 40), ("font_index_2", 30, 40));
-        MJUIMultTextureFont font = Make<MJUIMultTextureFont>("score");
-        font.MSprites = new List<MJUISprite>();
-        for (int i = 0; i < 3; i++)
-        {
-            UISprite s = Sprite("n" + i, 2, font.transform);
-            s.atlas = atlas;
-            font.MSprites.Add(s.gameObject.AddComponent<MJUISprite>());
-        }
-        font.Text = "12";
-        Assert.Equal(new[] { "font_index_1", "font_index_2" }, new[] { font.MSprites[0].sprite.spriteName, font.MSprites[1].sprite.spriteName });
-        Assert.Equal(new[] { 3f, 9f }, new[] { font.MSprites[0].transform.localPosition.x, font.MSprites[1].transform.localPosition.x });
-        Assert.False(font.MSprites[2].IsDispaly);
+        // "12125" in the gold font on a copy of a prefab's five sprites: sprites from the atlas,
+        // laid out with the 12-pixel overlap.
+        UIAtlas atlas = Atlas(("font_index_1", 30, 40), ("font_index_2", 30, 40), ("font_index_5", 30, 40));
+        AssetBundle bundle = AssetBundle.CreateFromMemoryImmediate(System.IO.File.ReadAllBytes(Application.persistentDataPath + "/score.assetbundle"));
+        MJUIMultTextureFont font = ((GameObject)Object.Instantiate(bundle.Load("Score"))).GetComponent<MJUIMultTextureFont>();
+        UISprite[] digits = font.GetComponentsInChildren<UISprite>();
+        foreach (UISprite s in digits) s.atlas = atlas;
+        font.Text = "12125";
+        Assert.Equal(new[] { "font_index_1", "font_index_2", "font_index_1", "font_index_2", "font_index_5" }, System.Array.ConvertAll(digits, s => s.spriteName));
+        Assert.Equal(new[] { 3f, 9f, 15f, 21f, 27f }, System.Array.ConvertAll(digits, s => s.transform.localPosition.x));
 
         // Bubble over a slider point: right of it below one half, flipped, showing the percent.
         MJUIBubble bubble = Sprite("bubble", 50).gameObject.AddComponent<MJUIBubble>();
@@ -362,6 +358,11 @@ public class UILibraryTests
 
         // Shake swings to +12 degrees, then to -12, and drops its tweens when disabled.
         MJUIShake shake = Make<MJUIShake>("bell");
+        GameHarness.Frames(27);
+        Assert.Equal(12f, shake.transform.localEulerAngles.z, 1);
+        // Hidden and shown again, it starts one swing afresh: the hidden swing's loop has stopped.
+        shake.gameObject.SetActive(false);
+        shake.gameObject.SetActive(true);
         GameHarness.Frames(27);
         Assert.Equal(12f, shake.transform.localEulerAngles.z, 1);
         GameHarness.Frames(30);

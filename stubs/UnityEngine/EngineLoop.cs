@@ -178,6 +178,7 @@ namespace UnityEngine
                 bool more;
                 try { more = top.MoveNext(); }
                 catch (Exception e) { Debug.LogException(e); Stop(); break; }
+                if (finished) break;  // stopped by its own step (e.g. it hid its object)
                 if (!more) { stack.Pop(); continue; }
                 object y = top.Current;
                 if (y is IEnumerator nested) { stack.Push(nested); continue; }

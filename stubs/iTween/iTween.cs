@@ -3,8 +3,8 @@
  * points, from the current position when it differs from the first point) or to a position / x,y,z,
  * at a "speed" (units per second) or over a "time", with an ease, then the "oncomplete" message to
  * the object and the component removed. Keys are read case-insensitively. Disabling the component
- * pauses the move (time only advances in Update); enabling it resumes. This variant's MoveTo returns
- * the component it adds.
+ * pauses the move (time only advances in Update); enabling it resumes. A move that begins stops an
+ * earlier move still running on the object. This variant's MoveTo returns the component it adds.
  */
 using System;
 using System.Collections;
@@ -53,6 +53,9 @@ public class iTween : MonoBehaviour
 	void Begin()
 	{
 		begun = true;
+		// Every move here is of one kind: the new one stops the running ones, as the library does.
+		foreach (iTween other in GetComponents<iTween>())
+			if (other != this && other.begun) Destroy(other);
 		Vector3 from = transform.position;
 		List<Vector3> list = new List<Vector3>();
 		if (args.Contains("path"))

@@ -77,7 +77,7 @@ function PlatformTest.Android()
 	local p = cp()
 	p:OnLoginAccount("player1", "secret")
 	p:OnPurchasePacketIDWithPlatform1SDKPay(12, 600, "gold", 2)
-	return p:OnAchivePlatformUDID(), p:OnCheckNetConnect()
+	return p:OnAchivePlatformUDID(), p:OnCheckNetConnect(), p:GetAccountBeanByIndex(0)
 end
 
 function PlatformTest.ReCommond()

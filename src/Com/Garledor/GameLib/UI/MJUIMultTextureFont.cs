@@ -133,7 +133,7 @@ namespace Com.Garledor.GameLib.UI
                 if (Map.ContainsKey(character))
                 {
                     string spriteName = Map[character];
-                    if (i < MSprites.Count - 1)
+                    if (i < MSprites.Count)
                     {
                         MJUISprite item = MSprites[i];
                         item.IsDispaly = true;
