@@ -158,8 +158,7 @@ public class FishTests
 		GameHarness.Frames(60);
 		Trigger(plain, new GameObject("LeftFishWall", typeof(BoxCollider)));
 		Assert.False(plain.gameObject.activeSelf);
-		Assert.Same(plain.gameObject, fishPool.Fetch("FishKind3"));
-		Lua("LineFish", plain);
+		Assert.Same(plain, Lua("LineFish")[0]);
 		GameHarness.Until(() => !plain.gameObject.activeSelf);
 		Assert.Equal(new Vector3(0, 90, 0), plain.transform.position);
 		Assert.EndsWith("bossExit 22;remove 12", Calls());
