@@ -62,6 +62,12 @@ public class NetTests : IDisposable
         return o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(o);
     }
     bool Logged(string text) { return log.Contains("net: " + text); }
+    // the hall socket's receiving and frame threads
+    static Thread[] HallThreads()
+    {
+        object socket = Field(GameCenter.GetInstance(), "hallConnection");
+        return new[] { (Thread)Field(socket, "receiveSorketDataThread"), (Thread)Field(socket, "analysePackListThread") };
+    }
     bool ServerGot(int cmd, string text)
     {
         return server.Received.Any(f => f.cmd == cmd && Encoding.UTF8.GetString(f.data) == text);
@@ -71,6 +77,7 @@ public class NetTests : IDisposable
     public void HallConnectsLogsInSendsReceivesLosesAndTimesOut()
     {
         ConnectHall();
+        Thread[] threads = HallThreads();
 
         Call("NetTest.Login", "token-1");
         Wait(() => ServerGot(256, "token-1"), false);
@@ -82,10 +89,13 @@ public class NetTests : IDisposable
 
         server.DropClients();
         Wait(() => Logged("hall lost"), false);
+        Wait(() => threads.All(t => !t.IsAlive), false);
 
         ConnectHall();
+        threads = HallThreads();
         Call("NetTest.CloseHall");
         Wait(() => server.ClientCount == 0, false);
+        Wait(() => threads.All(t => !t.IsAlive), false);
 
         server.Dispose();
         Call("NetTest.ConnectHall", server.Port);
@@ -115,18 +125,14 @@ public class NetTests : IDisposable
         Wait(() => Logged("tip 正在努力重新连接网络中..."));
         Reconnected(() => Count("net: room connected") == 2);
 
-        // the server goes away: each lost connection retries, until the count is spent
+        // the server stays gone: each failed try asks for the next, until the count is spent
         int port = server.Port;
         server.Dispose();
-        Reconnected(() => Count("net: room timeout") == 1);
-        for (int i = 2; i <= 7; i++)
-        {
-            Call("NetTest.Room", "RoomDidLoseConnect");
+        for (int i = 1; i <= 7; i++)
             Reconnected(() => Count("net: room timeout") == i);
-        }
-        Assert.Equal(8, Count("net: tip 正在努力重新连接网络中..."));
-        Call("NetTest.Room", "RoomDidLoseConnect");
         Wait(() => Logged("tip 网络异常 请检查网络设置"));
+        Assert.Equal(8, Count("net: tip 正在努力重新连接网络中..."));
+        Assert.Equal(7, Count("net: room timeout"));
 
         using (GameServer again = new GameServer(Packet.netskp_encodeMap, Packet.netskp_decodeMap, port))
         {
@@ -176,7 +182,9 @@ public class NetTests : IDisposable
         bad[2] ^= 0x5A;
         server.SendToAll(bad);
         Wait(() => log.Any(t => t.Contains("Failed to decoderSocketData")), false);
-        GameHarness.Frames(3);
+        // the bad frame is dropped and the next one still reaches Lua
+        server.SendToAll(server.Encode(0x000302, Encoding.UTF8.GetBytes("next")));
+        Wait(() => Logged("hall 770 next"));
         Assert.DoesNotContain(log, t => t.StartsWith("net: hall 769"));
     }
 

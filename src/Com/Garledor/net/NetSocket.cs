@@ -333,6 +333,8 @@ namespace com.garledor.net {
                         {
                             //可读但没有数据: 服务器已断开
                             clientSocket.Close();
+                            analysePackList = null;
+                            wakeAnylisePacket();
                             if (lisitner != null)
                             {
                                 lisitner.OnSocketDisConnect(this);
@@ -387,7 +389,7 @@ namespace com.garledor.net {
                         if (!SocketData.decoderSkpNetSocketData(pkg, pkg.Length))
                         {
                             Debug.Log("===================>Failed to decoderSocketData.<========");
-                            return;
+                            continue;
                         }
                         lastHeartTime = DateTime.Now;
                         pkg.Position = 6;
@@ -423,6 +425,16 @@ namespace com.garledor.net {
                 Debug.LogException(ex);
             }
             Debug.Log("NetSocket------doAnylisePacket---------end");
+        }
+
+        //列表已置空: 在锁内唤醒分析线程, 它见 analysePackList == null 即退出
+        private void wakeAnylisePacket()
+        {
+            if (Monitor.TryEnter(lockanalysePackList, 100))
+            {
+                Monitor.Pulse(lockanalysePackList);
+                Monitor.Exit(lockanalysePackList);
+            }
         }
 
         public void SendMessage(int cmdSendPrototolID, byte[] dataBuffer, int len)
@@ -500,15 +512,6 @@ namespace com.garledor.net {
                     timer.Dispose();
                 } catch (Exception ex) {
                 }
-                try {
-                    receiveSorketDataThread.Abort();
-                } catch (Exception ex) {
-                }
-                try {
-                    analysePackListThread.Abort();
-                } catch (Exception ex) {
-                }
-
                 try
                 {
                     clientSocket.Shutdown(SocketShutdown.Both);
@@ -524,6 +527,7 @@ namespace com.garledor.net {
                 if (analysePackList != null) { 
                     analysePackList.Clear();
                     analysePackList = null;
+                    wakeAnylisePacket();
                 }
             }
             clientSocket = null;

@@ -89,6 +89,7 @@ namespace com.garledor.net
 		
 
 		public void OnRoomSocketConnectTimout(){
+			isReconnecting = false;
 			uluacriptMgr.CallLuaFunction("LuaRoomProtocol.OnRoomSocketConnectTimout");
 			
 			if (needReconnect)
