@@ -1,7 +1,7 @@
 /*
  * The start: does the Unity engine's part and no more. It takes the folders and the platform from
- * the arguments (or the environment), puts GlobalGenerator on a GameObject as the scene would, and
- * runs the frame loop in real time until the program quits or is stopped (Ctrl+C).
+ * the arguments (or the environment), makes the scene's objects (LoadScene, which the tests call too)
+ * and runs the frame loop in real time until the program quits or is stopped (Ctrl+C).
  *
  *   dotnet run --project host -- [--data DIR] [--content DIR] [--platform NAME]
  *
@@ -17,8 +17,15 @@ using SimpleFramework;
 using com.garledor.definition;
 using UnityEngine;
 
-static class Program
+public static class Program
 {
+    /// <summary>The scene: its NGUI camera tagged "GuiCamera" (the pages' parent), then GlobalGenerator.</summary>
+    public static void LoadScene()
+    {
+        new GameObject("Camera", typeof(Camera)) { tag = "GuiCamera" };
+        new GameObject("GlobalGenerator").AddComponent<GlobalGenerator>();
+    }
+
     static int Main(string[] args)
     {
         for (int i = 0; i + 1 < args.Length; i += 2)
@@ -38,7 +45,7 @@ static class Program
 
         var stop = new CancellationTokenSource();
         Console.CancelKeyPress += (s, e) => { e.Cancel = true; stop.Cancel(); };
-        new GameObject("GlobalGenerator").AddComponent<GlobalGenerator>();
+        LoadScene();
         EngineLoop.Run(Application.targetFrameRate, stop.Token);
         return 0;
     }

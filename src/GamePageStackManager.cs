@@ -116,6 +116,7 @@ public class GamePageStackManager : MonoBehaviour
 
 					break;
 				default:
+					GoEnterNextFinish = false;
 					break;
 				}
 			}
@@ -157,6 +158,7 @@ public class GamePageStackManager : MonoBehaviour
 					
 					break;
 				default:
+					GoEnterNextFinish = false;
 					break;
 				}
 			}
@@ -312,6 +314,7 @@ public class GamePageStackManager : MonoBehaviour
 					break;
 					
 				default:
+					GoEnterNextFinish = false;
 					break;
 				}
 			}

@@ -38,7 +38,7 @@ public static class GameHarness
         typeof(CrossPlatformInterface).GetField("instance", BindingFlags.Static | BindingFlags.NonPublic).SetValue(null, null);
         Application.persistentDataPath = dataFolder;
         Application.streamingAssetsPath = contentFolder ?? dataFolder;
-        new GameObject("GlobalGenerator").AddComponent<GlobalGenerator>();
+        Program.LoadScene();
         EngineLoop.Step();
     }
 

@@ -19,7 +19,7 @@ public class MainLoadTests
         {
             GameHarness.Start(data);
             GameHarness.Lua.DoFile("UpdateFileListHelp");
-            Transform gui = new GameObject("Camera") { tag = "GuiCamera" }.transform;
+            Transform gui = GameObject.FindWithTag("GuiCamera").transform;
             GamePageStackManager.Instance.PageInMainLoadStackpage();
             HttpTests.Wait(() => gui.Find("Game_MainLoad_Panel_New") != null && ioo.gameManager.updateCheckFalid);
             Game_MainLoad_Panel panel = gui.Find("Game_MainLoad_Panel_New").GetComponent<Game_MainLoad_Panel>();

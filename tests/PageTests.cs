@@ -18,8 +18,8 @@ public class PageTests
         ((System.Collections.IList)typeof(Loom).GetField("delayed", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null)).Clear();
         GameHarness.Start(GameHarness.Folder("pages"));
         GamePageStackManager.gamePageHaveTableStack = true;
-        // The scene's NGUI camera, parent of every page panel.
-        gui = new GameObject("Camera") { tag = "GuiCamera" }.transform;
+        // The scene's NGUI camera, parent of every page panel, as the start made it.
+        gui = GameObject.FindWithTag("GuiCamera").transform;
     }
 
     // Steps frames until the condition holds, giving the file reads (worker threads) real time too.
@@ -188,9 +188,17 @@ public class PageTests
     public void EscapeKeyGoesBackOrAsksLuaAndAPauseOver30SecondsReturnsToTheHall()
     {
         StartPages();
-        ToLogin();
         // The last press was long ago (the 3 s limit runs on real time).
         FieldInfo lastEscape = typeof(GamePageStackManager).GetField("mLastEscapeTime", BindingFlags.Instance | BindingFlags.NonPublic);
+        // On the main-load screen Escape has nowhere to go and the loading still brings the login page.
+        Lua("GamePageStackManager.Instance:PageInMainLoadStackpage()");
+        Until(() => Panel("Game_MainLoad_Panel_New") != null);
+        lastEscape.SetValue(GamePageStackManager.Instance, -10f);
+        Input.PressKey(KeyCode.Escape);
+        GameHarness.Frames(1);
+        ioo.gameManager.checknetworksuccess = true;
+        Until(() => Level() == 2);
+        Take();
         lastEscape.SetValue(GamePageStackManager.Instance, -10f);
         Input.PressKey(KeyCode.Escape);
         GameHarness.Frames(1);

@@ -9,8 +9,9 @@
  *
  * VALUE "@a/b" is the object at that path below the prefab ("@" the prefab itself): the
  * GameObject, its Transform or its component of the member's type; "new Type" is a new object of
- * that type (an asset, e.g. a Material), "new Type NAME" one named NAME; a List member takes
- * comma-separated values; other text is converted to the member's type.
+ * that type (an asset, e.g. a Material), "new Type NAME" one named NAME; a List or array member
+ * takes comma-separated values; a Vector2 or Vector3 member takes "(x y)" or "(x y z)" (e.g.
+ * ".Transform.localPosition = (0 -50 0)"); other text is converted to the member's type.
  * The first item is mainAsset. Prefabs wait under an inactive holder, so they get no messages
  * and GameObject.Find does not see them; Instantiate gives active copies.
  */
@@ -141,11 +142,18 @@ namespace UnityEngine
         static object Value(GameObject root, Type type, string value)
         {
             object v;
-            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
+            if (type.IsArray || type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
             {
-                var list = (System.Collections.IList)Activator.CreateInstance(type);
-                foreach (string item in value.Split(',')) list.Add(Value(root, type.GetGenericArguments()[0], item.Trim()));
+                Type e = type.IsArray ? type.GetElementType() : type.GetGenericArguments()[0];
+                var list = (System.Collections.IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(e));
+                foreach (string item in value.Split(',')) list.Add(Value(root, e, item.Trim()));
                 v = list;
+                if (type.IsArray) { Array a = Array.CreateInstance(e, list.Count); list.CopyTo(a, 0); v = a; }
+            }
+            else if (type == typeof(Vector2) || type == typeof(Vector3))
+            {
+                float[] n = value.Trim('(', ')').Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries).Select(x => float.Parse(x, CultureInfo.InvariantCulture)).ToArray();
+                v = type == typeof(Vector2) ? new Vector2(n[0], n[1]) : (object)new Vector3(n[0], n[1], n[2]);
             }
             else if (value.StartsWith("@"))
             {

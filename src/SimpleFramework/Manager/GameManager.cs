@@ -4,6 +4,7 @@
  */
 using System.Collections;
 using System.IO;
+using System.Linq;
 using UnityEngine;
 using LuaInterface;
 
@@ -48,12 +49,27 @@ namespace SimpleFramework.Manager
             StartCoroutine(OnStartResource());
         }
 
-        /// <summary>At the first start extracts the content folder, then runs the entry script and the update check.</summary>
+        /// <summary>
+        /// At the first start extracts lua/ from the content folder, runs the entry script (which may open the
+        /// main-load page, whose panel then shows the extraction of the rest), then the sound resources and the update check.
+        /// </summary>
         IEnumerator OnStartResource()
         {
-            if (IsFirstStart()) yield return StartCoroutine(OnExtractResource());
-            RunEntry();
+            bool firstStart = IsFirstStart();
+            if (firstStart) yield return StartCoroutine(OnExtractResource(true));
+            bool entryRan = RunEntry();
+            if (firstStart)
+            {
+                // the main-load page's panel hooks on in its Start
+                while (uncompressDelegate == null && GameObject.Find("MainLoadPageStack") != null) yield return null;
+                yield return StartCoroutine(OnExtractResource(false));
+            }
+            // The sound resources, which a scene set off in the engine.
+            try { if (entryRan && File.Exists(Util.DataPath + "lua/Sound/SoundResourceHelp.lua")) SoundResourceManager.Instance.InitBasePage(); }
+            catch (LuaScriptException e) { Debug.LogError(e.Message); }
             if (AppConst.UpdateMode && updataDelegate != null) updataDelegate(1);
+            // without the update, a panel that showed the extraction goes on loading
+            else if (firstStart && updataDelegate != null) updataDelegate(2);
             yield return StartCoroutine(OnUpdateResource());
         }
 
@@ -65,11 +81,12 @@ namespace SimpleFramework.Manager
                 && !File.Exists(Util.DataPath + "flist.txt");
         }
 
-        /// <summary>Copies each content file to the data folder, one a frame, telling uncompressDelegate.</summary>
-        IEnumerator OnExtractResource()
+        /// <summary>Copies the content files in lua/ (or, with false, the others) to the data folder, one a frame, telling uncompressDelegate.</summary>
+        IEnumerator OnExtractResource(bool lua)
         {
             string resPath = Util.AppContentPath();
-            string[] files = Directory.GetFiles(resPath, "*", SearchOption.AllDirectories);
+            string[] files = Directory.GetFiles(resPath, "*", SearchOption.AllDirectories)
+                .Where(f => Path.GetRelativePath(resPath, f).Replace('\\', '/').StartsWith("lua/") == lua).ToArray();
             yield return null;  // listeners hook on in their Start
             for (int i = 0; i < files.Length; i++)
             {
@@ -95,23 +112,23 @@ namespace SimpleFramework.Manager
                 ResourceUpdateManager.GetInstance().StartResourceUpdateCoreVersion(AppConst.CoreVersion, AppConst.UpdateUrl);
         }
 
-        void RunEntry()
+        bool RunEntry()
         {
             string entry = Util.DataPath + "lua/" + AppConst.LuaEntry + ".lua";
             if (!File.Exists(entry))
             {
                 Debug.LogWarning("No Lua entry script at " + entry);
-                return;
+                return false;
             }
             try
             {
                 uluaMgr.DoFile(AppConst.LuaEntry);
-                // The sound resources, which a scene set off in the engine.
-                if (File.Exists(Util.DataPath + "lua/Sound/SoundResourceHelp.lua")) SoundResourceManager.Instance.InitBasePage();
+                return true;
             }
             catch (LuaScriptException e)
             {
                 Debug.LogError(e.Message);
+                return false;
             }
         }
 
