@@ -11,7 +11,9 @@
  * GameObject, its Transform or its component of the member's type; "new Type" is a new object of
  * that type (an asset, e.g. a Material), "new Type NAME" one named NAME; a List or array member
  * takes comma-separated values; a Vector2 or Vector3 member takes "(x y)" or "(x y z)" (e.g.
- * ".Transform.localPosition = (0 -50 0)"); other text is converted to the member's type.
+ * ".Transform.localPosition = (0 -50 0)"); "{a=VALUE b=VALUE}" is a new object of a plain serialized
+ * class with those fields (e.g. ".SpawnManager.caches = {prefab=@Pool/Bullet cacheSize=4}");
+ * other text is converted to the member's type.
  * The first item is mainAsset. Prefabs wait under an inactive holder, so they get no messages
  * and GameObject.Find does not see them; Instantiate gives active copies.
  */
@@ -166,6 +168,17 @@ namespace UnityEngine
                 string[] tn = value.Substring(4).Trim().Split(new[] { ' ' }, 2);
                 v = Activator.CreateInstance(Component.FindType(tn[0]), true);
                 if (tn.Length == 2) ((Object)v).name = tn[1].Trim();
+            }
+            else if (value.StartsWith("{"))
+            {
+                v = Activator.CreateInstance(type, true);
+                foreach (string pair in value.Trim('{', '}').Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
+                {
+                    string[] kv = pair.Split(new[] { '=' }, 2);
+                    FieldInfo f = type.GetField(kv[0], BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+                    if (f == null) throw new FormatException(type.Name + " has no field " + kv[0]);
+                    f.SetValue(v, Value(root, f.FieldType, kv[1]));
+                }
             }
             else if (type.IsEnum) v = Enum.Parse(type, value);
             else v = Convert.ChangeType(value, type, CultureInfo.InvariantCulture);
