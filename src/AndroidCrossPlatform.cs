@@ -492,8 +492,10 @@ public class AndroidCrossPlatform : CrossPlatform
 		{
             UnitedPlatform.Call("OnRegisteAccount", new object[] { account, password });
 		}
-		catch (System.Exception)
-		{}
+		catch (System.Exception exception)
+		{
+			Debug.LogException(exception);
+		}
 	}
 
 	public override void OnModifyPassword(string newpassword)
@@ -502,8 +504,10 @@ public class AndroidCrossPlatform : CrossPlatform
 		{
             UnitedPlatform.Call("OnModifyPassword", new object[] { newpassword });
 		}
-		catch (System.Exception)
-		{}
+		catch (System.Exception exception)
+		{
+			Debug.LogException(exception);
+		}
 	}
 
     public override void OnBindPhoneAuth(string phone)

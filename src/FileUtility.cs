@@ -24,7 +24,7 @@ public class FileUtility
 	public static void IOWriteFileText(string filePath, string content)
 	{
 		string fileDir = Path.GetDirectoryName(filePath);
-		if(!Directory.Exists(fileDir))
+		if(!string.IsNullOrEmpty(fileDir) && !Directory.Exists(fileDir))
 		{
 			Directory.CreateDirectory(fileDir);
 		}
@@ -39,7 +39,7 @@ public class FileUtility
 	public static void IOWriteFileBytes(string filePath, byte[] content)
 	{
 		string fileDir = Path.GetDirectoryName(filePath);
-		if(!Directory.Exists(fileDir))
+		if(!string.IsNullOrEmpty(fileDir) && !Directory.Exists(fileDir))
 		{
 			Directory.CreateDirectory(fileDir);
 		}

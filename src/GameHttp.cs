@@ -140,7 +140,7 @@ public class GameHttp : MonoBehaviour
         {
             if (string.IsNullOrEmpty(www.error))
             {
-                mResponser.OnResponse(this, string.Empty,null);
+                mResponser.OnResponse(this, www.text,null);
             }
             else
             {

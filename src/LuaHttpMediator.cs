@@ -29,7 +29,7 @@ public class LuaHttpMediator : MonoBehaviour,IGameHttp
 		int len = formReqeustList.Count;
 		for(int i=0;i<len;i++)
 		{
-			if(formReqeustList[i].url == url)
+			if(formReqeustList[i].url == url && !formReqeustList[i].isResponsed)
 			{
 				formReqeustList[i].OnResponse(resoult, err);
 				break;

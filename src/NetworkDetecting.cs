@@ -5,11 +5,15 @@ using System.Collections;
 public class NetworkDetecting : MonoBehaviour {
     private string ip;
     private bool isDetecting;
+    private const float PING_TIME_OUT = 2f;
             
     public void Detecte()
     {
-        isDetecting = true;
-        StartCoroutine(PingDomain());
+        if (!isDetecting)
+        {
+            isDetecting = true;
+            StartCoroutine(PingDomain());
+        }
     }
 
     public void Detecte(string pingIP)
@@ -25,6 +29,7 @@ public class NetworkDetecting : MonoBehaviour {
     public void StopDetecte()
     {
         isDetecting = false;
+        StopAllCoroutines();
     }
 
     IEnumerator PingDomain() {
@@ -32,7 +37,12 @@ public class NetworkDetecting : MonoBehaviour {
         {
 
             Ping mPing = new Ping(ip);
-            yield return mPing;
+            // a Ping is no AsyncOperation: wait until it is done or times out
+            float pingStart = Time.time;
+            while (!mPing.isDone && Time.time - pingStart < PING_TIME_OUT)
+            {
+                yield return null;
+            }
             if (mPing.isDone)
             {
             }

@@ -186,6 +186,7 @@ public class ResourceUpdateManager : MonoBehaviour
                 string localFileMd5 = null;
                 if (Application.platform == RuntimePlatform.IPhonePlayer)
                 {
+                    localFileMd5 = SimpleFramework.Util.md5file(filePath);
                 }
                 else
                 {
@@ -237,6 +238,7 @@ public class ResourceUpdateManager : MonoBehaviour
                                 updateResourceDelegate(FileName, count, -1);
                             });
                         }
+                        www.Dispose();
                         yield break;
                     }
 
@@ -260,6 +262,7 @@ public class ResourceUpdateManager : MonoBehaviour
                     string localNewFileMd5 = null;
                     if (Application.platform == RuntimePlatform.IPhonePlayer)
                     {
+                        localNewFileMd5 = SimpleFramework.Util.md5file(filePath);
                     }
                     else
                     {
@@ -303,6 +306,7 @@ public class ResourceUpdateManager : MonoBehaviour
                                 localNewFileMd5 = null;
                                 if (Application.platform == RuntimePlatform.IPhonePlayer)
                                 {
+                                    localNewFileMd5 = SimpleFramework.Util.md5file(filePath);
                                 }
                                 else
                                 {
@@ -314,6 +318,7 @@ public class ResourceUpdateManager : MonoBehaviour
                                 }
                             }
                         }
+                        redownload.Dispose();
                     }
 
                 }

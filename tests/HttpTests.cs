@@ -79,13 +79,19 @@ public class HttpTests
     public void LuaFormPostSendsFieldsAndBinaryData()
     {
         using var server = new StaticServer();
+        server.Put("form", "ok");
         GameHarness.Start(GameHarness.Folder("http"));
 
         Call("post", server.Url + "form", "sent");
-        Wait(() => Got("sent") != null);
+        Call("post", server.Url + "form", "again");
+        System.Threading.Thread.Sleep(500);  // both answers come in within one frame
+        Wait(() => Got("sent") != null && Got("again") != null);
 
         Assert.Null(Got("sent.err"));
-        var (type, body) = Assert.Single(server.Posts);
+        Assert.Equal("ok", Got("sent.result"));
+        Assert.Equal("ok", Got("again.result"));
+        Assert.Equal(2, server.Posts.Count);
+        var (type, body) = server.Posts.First();
         Assert.StartsWith("multipart/form-data", type);
         string text = Encoding.Latin1.GetString(body);
         Assert.Contains("name=name", text);

@@ -9,7 +9,7 @@ public class NetworkDetectingTests
     {
         GameHarness.Start(GameHarness.Folder());
         var timeOuts = new List<float>();
-        Application.LogCallback log = (text, trace, type) => { if (text.Contains("Ping  IP :   Time   Out!")) timeOuts.Add(Time.time); };
+        Application.LogCallback log = (text, trace, type) => { if (text.Contains("Time   Out!")) timeOuts.Add(Time.time); };
         Application.logMessageReceived += log;
         try
         {
@@ -17,12 +17,19 @@ public class NetworkDetectingTests
             // An address that never answers (an empty one), so each ping times out whatever the machine's speed.
             detector.Detecte("");
             detector.Detecte("");  // already detecting: no second loop
-            GameHarness.Until(() => Time.time > 17f, 20f);
+            // each ping waits 2 s for its answer, then 8 s to the next
+            GameHarness.Until(() => Time.time > 23f, 25f);
             Assert.Equal(3, timeOuts.Count);
-            Assert.InRange(timeOuts[1] - timeOuts[0], 7.9f, 8.1f);
+            Assert.InRange(timeOuts[0], 1.9f, 2.1f);
+            Assert.InRange(timeOuts[1] - timeOuts[0], 9.9f, 10.1f);
 
             detector.StopDetecte();
             GameHarness.Until(() => Time.time > 40f, 30f);
+            Assert.Equal(3, timeOuts.Count);
+
+            // A reachable address answers in real time, within the wait.
+            detector.Detecte("127.0.0.1");
+            while (Time.time < 44f) { EngineLoop.Step(); System.Threading.Thread.Sleep(10); }
             Assert.Equal(3, timeOuts.Count);
         }
         finally { Application.logMessageReceived -= log; }

@@ -12,8 +12,9 @@ public class UpdateTests
     static string Md5(string text) { return Convert.ToHexStringLower(MD5.HashData(Encoding.UTF8.GetBytes(text))); }
 
     // Starts the game in update mode on the "update" data folder, with the file list at the server.
-    static List<int> StartUpdate(StaticServer server, string data)
+    static List<int> StartUpdate(StaticServer server, string data, RuntimePlatform platform = RuntimePlatform.LinuxPlayer)
     {
+        Application.platform = platform;
         AppConst.UpdateMode = true;
         AppConst.UpdateUrl = server.Url + "flist.txt";
         AppConst.CoreVersion = 2;
@@ -23,8 +24,10 @@ public class UpdateTests
         return states;
     }
 
-    [Fact]
-    public void UpdateDownloadsListedFilesChecksMd5AndWritesTheList()
+    [Theory]
+    [InlineData(RuntimePlatform.LinuxPlayer)]
+    [InlineData(RuntimePlatform.IPhonePlayer)]
+    public void UpdateDownloadsListedFilesChecksMd5AndWritesTheList(RuntimePlatform platform)
     {
         using var server = new StaticServer();
         server.Put("res/lua/a.lua", "return 1");
@@ -35,7 +38,7 @@ public class UpdateTests
         File.WriteAllText(data + "/b.txt", "old");
         try
         {
-            List<int> states = StartUpdate(server, data);
+            List<int> states = StartUpdate(server, data, platform);
             var told = new List<string>();
             ResourceUpdateManager.GetInstance().updateResourceDelegate = (name, count, index) => told.Add(name + " " + index + "/" + count);
             HttpTests.Wait(() => states.Count > 0);
@@ -53,7 +56,7 @@ public class UpdateTests
             ResourceUpdateManager.GetInstance().StartResourceUpdate(list);
             Assert.Equal(list, GameHarness.Lua.lua["handed"]);
         }
-        finally { AppConst.UpdateMode = false; }
+        finally { AppConst.UpdateMode = false; Application.platform = RuntimePlatform.LinuxPlayer; }
     }
 
     [Fact]
