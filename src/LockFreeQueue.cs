@@ -34,7 +34,7 @@ public class LockFreeQueue<T>
 
 	public bool IsEmpty()
 	{
-		return head == tail;
+		return head == Volatile.Read(ref tail);
 	}
 
 	public void Clear()
@@ -45,7 +45,7 @@ public class LockFreeQueue<T>
 	// 可能是已满 可能是已经达到总大小
 	private bool IsFull()
 	{
-		return (tail - head) >= capacity;
+		return (tail - Volatile.Read(ref head)) >= capacity;
 	}
 
 	// 不能用来限制大小，因为队头可能有固定bundles在里面。。。
@@ -60,7 +60,8 @@ public class LockFreeQueue<T>
 		// With capacity 4 and tail 5, the item goes to slot 1.
 		int t = tail % capacity;
 		items[t] = item;
-		++tail;
+		// The item is stored before tail moves on, so a reader that sees the new tail sees the item.
+		Volatile.Write(ref tail, tail + 1);
 	}
 
 	public T Dequeue()
@@ -74,7 +75,7 @@ public class LockFreeQueue<T>
 
 		int t = head % capacity;
 		T tmp = items[t];
-		++head;
+		Volatile.Write(ref head, head + 1);
 
 		return tmp;
 	}

@@ -3,6 +3,8 @@
 using System;
 using System.Collections.Concurrent;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Reflection;
 using System.Text;
 using System.Threading;
@@ -49,10 +51,10 @@ public class NetTests : IDisposable
         }
         Assert.True(done());
     }
-    void ConnectHall()
+    void ConnectHall(string host = null, int port = 0)
     {
         int connected = log.Count(t => t.StartsWith("hallConnectSuccess"));
-        Call("NetTest.ConnectHall", server.Port);
+        Call("NetTest.ConnectHall", port > 0 ? port : server.Port, host);
         Wait(() => log.Count(t => t.StartsWith("hallConnectSuccess")) > connected, false);
     }
     int Count(string text) { return log.Count(t => t == text); }
@@ -100,6 +102,15 @@ public class NetTests : IDisposable
         server.Dispose();
         Call("NetTest.ConnectHall", server.Port);
         Wait(() => Logged("hall timeout"), false);
+
+        // an IPv6 address gets an IPv6 socket; a name that does not resolve is told as a timeout
+        TcpListener v6 = new TcpListener(IPAddress.IPv6Loopback, 0);
+        v6.Start();
+        ConnectHall("::1", ((IPEndPoint)v6.LocalEndpoint).Port);
+        v6.Stop();
+        Call("NetTest.CloseHall");
+        Call("NetTest.ConnectHall", server.Port, "nonexistent.invalid");
+        Wait(() => Count("net: hall timeout") == 2, false);
     }
 
     [Fact]

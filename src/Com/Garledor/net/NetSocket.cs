@@ -107,8 +107,21 @@ namespace com.garledor.net {
             IPAddress ipAdress = null;
             if (serveinfo.isDomain == true)
             {
-                System.Net.IPHostEntry he = Dns.GetHostEntry(serveinfo.host);
-                ipAdress = he.AddressList[0];
+                try
+                {
+                    System.Net.IPHostEntry he = Dns.GetHostEntry(serveinfo.host);
+                    ipAdress = he.AddressList[0];
+                }
+                catch (Exception ex)
+                {
+                    //域名解析失败: 按连接超时通知
+                    Debug.LogException(ex);
+                    if (lisitner != null)
+                    {
+                        lisitner.OnSocketConnectTimout(this);
+                    }
+                    return;
+                }
             }
             else
             {
@@ -128,7 +141,7 @@ namespace com.garledor.net {
             }
 
             LogUtils.LogError("Socket :" + newIPType + " " + ipAdress.ToString() + " " + newAddressFamily.ToString() + " " + ipAdress.IsIPv6LinkLocal + " " + ipAdress.IsIPv6Multicast + " " + ipAdress.IsIPv6SiteLocal);
-            clientSocket = new Socket(newAddressFamily, SocketType.Stream, ProtocolType.Tcp);
+            clientSocket = new Socket(ipAdress.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
             IPEndPoint ipEndpoint = new IPEndPoint(ipAdress, port);
             clientSocket.NoDelay = true;
             clientSocket.ReceiveTimeout = 1000;
@@ -515,6 +528,7 @@ namespace com.garledor.net {
                 try
                 {
                     clientSocket.Shutdown(SocketShutdown.Both);
+                    clientSocket.Close();
                 }
                 catch
                 {

@@ -18,8 +18,8 @@ NetTest = {}
 local function setting() return Com.Garledor.Lib.Game.Setting.GameSetting.GetInstance() end
 local function hall() return com.garledor.net.HallProtocol.GetInstance() end
 
-function NetTest.ConnectHall(port)
-	setting():ChangeLoginIP("127.0.0.1", port)
+function NetTest.ConnectHall(port, host)
+	setting():ChangeLoginIP(host or "127.0.0.1", port)
 	hall():connectHallServer()
 end
 function NetTest.Login(token) hall():registerOrLoginWithtByTokenID(token) end
