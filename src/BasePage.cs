@@ -158,9 +158,9 @@ public class BasePage : BaseLua
         bundleWWW.Dispose();
         wList.Remove(bundleWWW);
 
-        AssetBundleRequest request = bundle.LoadAsync(PrefabName, typeof(GameObject));
+        AssetBundleRequest request = bundle != null ? bundle.LoadAsync(PrefabName, typeof(GameObject)) : null;
         yield return request;
-        if (request.isDone)
+        if (request != null && request.isDone)
         { 
             GameObject mainAsset = request.asset as GameObject;
             UIAtlas mainAssetAtlas = mainAsset.GetComponent<UIAtlas>();
@@ -174,7 +174,7 @@ public class BasePage : BaseLua
 
         }
 
-        if (!pageBundleDictionary.ContainsKey(bundleName)) {
+        if (bundle != null && !pageBundleDictionary.ContainsKey(bundleName)) {
             pageBundleDictionary[bundleName] = bundle;
         }
         LoadComplete(bundleName, bundle);
@@ -203,7 +203,7 @@ public class BasePage : BaseLua
         bundleWWW.Dispose();
         wList.Remove(bundleWWW);
 
-        if (!pageBundleDictionary.ContainsKey(bundleName))
+        if (bundle != null && !pageBundleDictionary.ContainsKey(bundleName))
         {
             pageBundleDictionary[bundleName] = bundle;
         }
@@ -308,6 +308,7 @@ public class BasePage : BaseLua
 				}
 
             }
+            bundlePB.Unload(true);
           
         }
         //配置配置
@@ -344,6 +345,7 @@ public class BasePage : BaseLua
                 string name = item.ToString().Trim();
                 if (string.IsNullOrEmpty(name))
                 {
+                    loadingCount--;
                     continue;
                 }
           
@@ -358,6 +360,8 @@ public class BasePage : BaseLua
                 string name = item.ToString().Trim();
                 if (string.IsNullOrEmpty(name))
                 {
+                    loadingCount -= 2;
+                    i++;
                     continue;
                 }
                 string PrefabName = resourceAtlasPrefab[i].ToString().Trim();
@@ -374,6 +378,7 @@ public class BasePage : BaseLua
                 string name = item.ToString().Trim();
                 if (string.IsNullOrEmpty(name))
                 {
+                    loadingCount--;
                     continue;
                 }
 
@@ -441,6 +446,10 @@ public class BasePage : BaseLua
           yield return new WaitForEndOfFrame();
         if (this.Parent.FindChild(name) != null || prefab == null)
         {
+            createpanelSuccess++;
+            if (!show && createpanelSuccess == createPanelCount) {
+                GamePageStackManager.Instance.GamePagePanelCreateSuccess(GetCurrentPageLevel());
+            }
             yield break;
         }
         

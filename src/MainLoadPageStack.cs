@@ -76,6 +76,7 @@ public class MainLoadPageStack : MonoBehaviour
 				stream = www.bytes;
 			}
 			yield return 0;	
+			www.Dispose();
 		}else{
 			stream = File.ReadAllBytes(uri);
 		}
@@ -203,12 +204,15 @@ public class MainLoadPageStack : MonoBehaviour
 		
 			prefab = Util.LoadAsset(bundle, "Game_MainLoad_Panel_Review");
 			
-			if(Parent.FindChild("Game_MainLoad_Panel_Review") != null || prefab == null){
+			if(Parent.FindChild("Game_MainLoad_Panel_New") != null || prefab == null){
 				yield break;
 			}
 		}else if (AppConstVersion == 5) {
 
 			String backURL = "file://" + Util.AppContentPath () + "UITexture/load_main_background_5.png";
+			if (Application.platform == RuntimePlatform.Android) {
+				backURL = Util.AppContentPath () + "UITexture/load_main_background_5.png";
+			}	
 			WWW www = new WWW(backURL);
 
 			yield return www;

@@ -139,6 +139,10 @@ public class PageTests
         StartPages();
         ToLogin();
         Assert.Null(GameObject.Find("MainLoadPageStack"));
+        // The hall's lists hold a blank name and a panel that its bundle lacks: the hall still loads and shows.
+        Lua("function HallPageStack.OnLoadPageResourceNewResourceV2() return ' ', 'LKPY_Pages' end"
+            + " function HallPageStack.OnLoadPagePanel() return 'Hall_Panel', 'Missing_Panel' end"
+            + " function HallPageStack.OnLoadPagePanelAssetBundleList() return 'LKPY_Pages', 'LKPY_Pages' end");
 
         Assert.Equal("CommonPageStack.OnShowPageWaitView() LoginPageStack.OnExitPage() HallPageStack.OnEnterPage()"
             + " HallPageStack.OnShowPageMainView() CommonPageStack.OnHiddenPageWaitView()", Go("GoEnterNextGamePage", "Hall_Panel"));

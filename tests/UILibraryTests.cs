@@ -431,11 +431,16 @@ public class UILibraryTests
             // Background widget was read before the change: width is taken from the cached size.
             Assert.Equal(1140, bgw.width);
             Assert.Equal(2f / 640f, root.transform.localScale.x, 6);
-            // Narrower than 3:2: the width decides.
+            // 3:2 at twice the pixels: the design height still fills the screen.
+            Screen.width = 1920;
+            Screen.height = 1280;
+            GameHarness.Frames(1);
+            Assert.Equal(2f / 640f, root.transform.localScale.x, 6);
+            // Narrower than 3:2: the design width fills the screen.
             Screen.width = 960;
             Screen.height = 720;
             GameHarness.Frames(1);
-            Assert.Equal(2f / 960f, root.transform.localScale.x, 6);
+            Assert.Equal(2f / 720f, root.transform.localScale.x, 6);
         }
         finally { Screen.width = 960; Screen.height = 640; }
     }

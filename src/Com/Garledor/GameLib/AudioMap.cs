@@ -27,7 +27,7 @@ namespace Com.Garledor.GameLib
                     mMap.Add(AudioSituation.Hu, "Hu");
                     mMap.Add(AudioSituation.Peng, "Peng");
                     mMap.Add(AudioSituation.Buhua, "BuHua");
-                    mMap.Add(AudioSituation.Ting, "BuHua");
+                    mMap.Add(AudioSituation.Ting, "Ting");
                     mMap.Add(AudioSituation.hall_heping, "hall_heping");
                     mMap.Add(AudioSituation.hall_liaoning, "hall_liaoning");
                     mMap.Add(AudioSituation.hall_santang, "hall_santang");

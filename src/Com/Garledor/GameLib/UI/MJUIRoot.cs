@@ -51,17 +51,17 @@ namespace Com.Garledor.GameLib.UI
                 {
                     Debug.LogError("Normal Size ");
 
-                    Resize(baseHeight * baseHeight / activeHeight);
+                    Resize(baseHeight);
                 }
                 else if ((baseFact - tempFact) < 0)
                 {
                     Debug.LogError("Wide Size ");
-                    Resize(baseHeight * baseHeight / activeHeight);
+                    Resize(baseHeight);
                 }
                 else
                 {
                     Debug.LogError("UnWide Size ");
-                    Resize(Mathf.Max(2, Screen.width));
+                    Resize(baseWidth / tempFact);
                 }
             }
         }

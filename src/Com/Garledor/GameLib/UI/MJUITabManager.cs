@@ -65,7 +65,7 @@ namespace Com.Garledor.GameLib.UI
         {
             if (m_curTab != null)
             {
-                if (!m_curTab.IsActive)
+                if (!m_curTab.IsActive && tab == m_curTab)
                 {
                     tab.OnTrun();
                     return;
