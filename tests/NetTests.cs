@@ -107,8 +107,10 @@ public class NetTests : IDisposable
         TcpListener v6 = new TcpListener(IPAddress.IPv6Loopback, 0);
         v6.Start();
         ConnectHall("::1", ((IPEndPoint)v6.LocalEndpoint).Port);
+        threads = HallThreads();
         v6.Stop();
         Call("NetTest.CloseHall");
+        Wait(() => threads.All(t => !t.IsAlive), false);  // a late "lost" would drop the next socket
         Call("NetTest.ConnectHall", server.Port, "nonexistent.invalid");
         Wait(() => Count("net: hall timeout") == 2, false);
     }

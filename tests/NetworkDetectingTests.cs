@@ -29,7 +29,7 @@ public class NetworkDetectingTests
 
             // A reachable address answers in real time, within the wait.
             detector.Detecte("127.0.0.1");
-            while (Time.time < 44f) { EngineLoop.Step(); System.Threading.Thread.Sleep(10); }
+            while (Time.time < 42.5f) { EngineLoop.Step(); System.Threading.Thread.Sleep(40); }
             Assert.Equal(3, timeOuts.Count);
         }
         finally { Application.logMessageReceived -= log; }
