@@ -128,7 +128,7 @@ public class BasePage : BaseLua
             if (www.error != null) {
                 Debug.LogError(www.error);
             } else {
-                mainTexture = www.texture as Texture2D;
+                mainTexture = www.texture;
             }
         }
 

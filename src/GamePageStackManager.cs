@@ -268,7 +268,7 @@ public class GamePageStackManager : MonoBehaviour
 			currentlevel = GamePageLevel.LEVEL_GAME;
 		}else if (currentlevel == GamePageLevel.LEVEL_HALL) {
 			object[] res = luaMgr.CallLuaFunction ("GamePageStackManager.GetCurrentUserState");
-			double userState = (double)((object[])res) [0];
+			double userState = (double)res [0];
 			if (userState == 2 || userState == 3 || userState == 4 || userState == 5) {
 				CommonPageStack.Instance.ShowPageOnLoadingView();
 				luaMgr.CallLuaFunction ("GamePageStackManager.LoadNextPageStackLua", 3);
