@@ -437,10 +437,10 @@ public class GamePageStackManager : MonoBehaviour
 					if(sourceVersion == "src@y_uc"){
 						CrossPlatformInterface.Instance.CrossPlatFormInstance.OnUCAndroidEscape();
 					}else{
-						luaMgr.CallLuaFunction("GamePageStackManager.OnAndroidEscape",2);
+						luaMgr.CallLuaFunction("GamePageStackManager.OnAndroidEscape",(int)GamePageLevel.LEVEL_LOGIN);
 					}
 				}else if(currentlevel == GamePageLevel.LEVEL_GAME){
-					luaMgr.CallLuaFunction("GamePageStackManager.OnAndroidEscape",5);
+					luaMgr.CallLuaFunction("GamePageStackManager.OnAndroidEscape",(int)GamePageLevel.LEVEL_GAME);
 				}else{
 					GoBackGamePage();
 				}
