@@ -44,9 +44,9 @@ public class MainLoadPageStack : MonoBehaviour
 	public Transform Parent {
 		get {
 			if (parent == null) {
-				GameObject gameObject = GameObject.FindWithTag ("GuiCamera");
-				if (gameObject != null) {
-					parent = gameObject.transform;
+				GameObject guiCamera = GameObject.FindWithTag ("GuiCamera");
+				if (guiCamera != null) {
+					parent = guiCamera.transform;
 				}
 			}	
 			return parent;
