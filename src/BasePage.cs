@@ -258,7 +258,6 @@ public class BasePage : BaseLua
             object[] resourceFonts = CallMethod("OnLoadPageCommonFont");
             if (resourceFonts != null)
             {
-                int i = 0;
                 foreach (object item in resourceFonts)
                 {
                     string name = item.ToString().Trim();
@@ -339,7 +338,6 @@ public class BasePage : BaseLua
             loadingCount = loadingCount + resource.Length;
         }
         if (resourceTexture2D != null) {
-            int i = 0;
             foreach (object item in resourceTexture2D)
             {
                 string name = item.ToString().Trim();
@@ -372,7 +370,6 @@ public class BasePage : BaseLua
         } 
         if (resource != null)
         {
-            int i = 0;
             foreach (object item in resource)
             {
                 string name = item.ToString().Trim();
