@@ -268,7 +268,7 @@ public class GamePageStackManager : MonoBehaviour
 			currentlevel = GamePageLevel.LEVEL_GAME;
 		}else if (currentlevel == GamePageLevel.LEVEL_HALL) {
 			object[] res = luaMgr.CallLuaFunction ("GamePageStackManager.GetCurrentUserState");
-			double userState = (double)((object[])res) [0];
+			double userState = (double)res [0];
 			if (userState == 2 || userState == 3 || userState == 4 || userState == 5) {
 				CommonPageStack.Instance.ShowPageOnLoadingView();
 				luaMgr.CallLuaFunction ("GamePageStackManager.LoadNextPageStackLua", 3);
@@ -437,10 +437,10 @@ public class GamePageStackManager : MonoBehaviour
 					if(sourceVersion == "src@y_uc"){
 						CrossPlatformInterface.Instance.CrossPlatFormInstance.OnUCAndroidEscape();
 					}else{
-						luaMgr.CallLuaFunction("GamePageStackManager.OnAndroidEscape",2);
+						luaMgr.CallLuaFunction("GamePageStackManager.OnAndroidEscape",(int)GamePageLevel.LEVEL_LOGIN);
 					}
 				}else if(currentlevel == GamePageLevel.LEVEL_GAME){
-					luaMgr.CallLuaFunction("GamePageStackManager.OnAndroidEscape",5);
+					luaMgr.CallLuaFunction("GamePageStackManager.OnAndroidEscape",(int)GamePageLevel.LEVEL_GAME);
 				}else{
 					GoBackGamePage();
 				}
