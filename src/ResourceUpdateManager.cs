@@ -92,8 +92,8 @@ public class ResourceUpdateManager : MonoBehaviour
         if (downLoadsuccess)
         {
             object[] results = uluacriptMgr.CallLuaFunction("UpdateFileListHelp.CheckCoreVersion", dataPath, resPath);
-            bool facus = (bool)results[0];
-            if (facus)
+            bool forceAppUpdate = (bool)results[0];
+            if (forceAppUpdate)
             {
                 File.Delete(lastfile);
                 CrossPlatformInterface.Instance.CrossPlatFormInstance.OnAppUpdate(string.Empty);//让用户重新启动游戏
