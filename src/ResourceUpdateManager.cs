@@ -80,7 +80,6 @@ public class ResourceUpdateManager : MonoBehaviour
             else
             {
                 //下载成功
-                var va = www.text;
                 File.WriteAllBytes(lastfile, www.bytes);
                 downLoadsuccess = true;
 
@@ -118,7 +117,6 @@ public class ResourceUpdateManager : MonoBehaviour
                         else
                         {
                             //下载成功
-                            var va = www.text;
                             File.WriteAllBytes(lastfile, www.bytes);
                             downLoadsuccess = true;
 
