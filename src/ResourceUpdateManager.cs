@@ -332,10 +332,10 @@ public class ResourceUpdateManager : MonoBehaviour
             using (FileStream fsRead = new FileStream(lastfile, FileMode.Open))
             {
                 int fsLen = (int)fsRead.Length;
-                byte[] heByte = new byte[fsLen];
-                int r = fsRead.Read(heByte, 0, heByte.Length);
+                byte[] listBytes = new byte[fsLen];
+                fsRead.Read(listBytes, 0, listBytes.Length);
                 string flieListNameLocation = dataPath + "flist.txt";
-                File.WriteAllBytes(flieListNameLocation, heByte);
+                File.WriteAllBytes(flieListNameLocation, listBytes);
             }
             if (updateResourceDelegate != null)
             {
