@@ -36,14 +36,14 @@ public class NetworkDetecting : MonoBehaviour {
         while (isDetecting)
         {
 
-            Ping mPing = new Ping(ip);
+            Ping ping = new Ping(ip);
             // a Ping is no AsyncOperation: wait until it is done or times out
             float pingStart = Time.time;
-            while (!mPing.isDone && Time.time - pingStart < PING_TIME_OUT)
+            while (!ping.isDone && Time.time - pingStart < PING_TIME_OUT)
             {
                 yield return null;
             }
-            if (mPing.isDone)
+            if (ping.isDone)
             {
             }
             else
