@@ -80,7 +80,6 @@ public class ResourceUpdateManager : MonoBehaviour
             else
             {
                 //下载成功
-                var va = www.text;
                 File.WriteAllBytes(lastfile, www.bytes);
                 downLoadsuccess = true;
 
@@ -92,8 +91,8 @@ public class ResourceUpdateManager : MonoBehaviour
         if (downLoadsuccess)
         {
             object[] results = uluacriptMgr.CallLuaFunction("UpdateFileListHelp.CheckCoreVersion", dataPath, resPath);
-            bool facus = (bool)results[0];
-            if (facus)
+            bool forceAppUpdate = (bool)results[0];
+            if (forceAppUpdate)
             {
                 File.Delete(lastfile);
                 CrossPlatformInterface.Instance.CrossPlatFormInstance.OnAppUpdate(string.Empty);//让用户重新启动游戏
@@ -118,7 +117,6 @@ public class ResourceUpdateManager : MonoBehaviour
                         else
                         {
                             //下载成功
-                            var va = www.text;
                             File.WriteAllBytes(lastfile, www.bytes);
                             downLoadsuccess = true;
 
@@ -334,10 +332,10 @@ public class ResourceUpdateManager : MonoBehaviour
             using (FileStream fsRead = new FileStream(lastfile, FileMode.Open))
             {
                 int fsLen = (int)fsRead.Length;
-                byte[] heByte = new byte[fsLen];
-                int r = fsRead.Read(heByte, 0, heByte.Length);
+                byte[] listBytes = new byte[fsLen];
+                fsRead.Read(listBytes, 0, listBytes.Length);
                 string flieListNameLocation = dataPath + "flist.txt";
-                File.WriteAllBytes(flieListNameLocation, heByte);
+                File.WriteAllBytes(flieListNameLocation, listBytes);
             }
             if (updateResourceDelegate != null)
             {
