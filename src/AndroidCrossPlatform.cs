@@ -22,8 +22,7 @@ public class AndroidCrossPlatform : CrossPlatform
                 try
                 {
                     AndroidJavaClass unitedplatform = new AndroidJavaClass("cn.lanteren.nanive.crossplatform.UnitedPlatform");
-                    AndroidJavaObject instance = unitedplatform.CallStatic<AndroidJavaObject>("getInstance");
-                    mUnitedPlatform = instance;
+                    mUnitedPlatform = unitedplatform.CallStatic<AndroidJavaObject>("getInstance");
                     Debug.Log("    unity   UnitedPlatform=" + mUnitedPlatform);
                 }
                 catch(Exception e)
@@ -45,8 +44,7 @@ public class AndroidCrossPlatform : CrossPlatform
             {
                 try
                 {
-                    AndroidJavaObject s = new AndroidJavaObject("cn.lanteren.nanive.StringNativeIconv");
-                    mStringNativeIconV = s;
+                    mStringNativeIconV = new AndroidJavaObject("cn.lanteren.nanive.StringNativeIconv");
                 }
                 catch(Exception e)
                 {
@@ -99,8 +97,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("GetUUID", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("GetUUID", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -131,8 +128,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("AchivePlatformUMengKey", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("AchivePlatformUMengKey", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -145,8 +141,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("AchivePlatformSource", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("AchivePlatformSource", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -159,8 +154,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("AchivePlatformDeviceType", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("AchivePlatformDeviceType", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -173,8 +167,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("AchivePlatformFileDir", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("AchivePlatformFileDir", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -235,8 +228,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("AchivePlatformVersion", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("AchivePlatformVersion", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -286,7 +278,7 @@ public class AndroidCrossPlatform : CrossPlatform
         int num = 1;
         try
         {
-            num = (int)UnitedPlatform.Call<int>("AchivePlatformGameReplaceVersion", new object[0]);
+            num = UnitedPlatform.Call<int>("AchivePlatformGameReplaceVersion", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -300,7 +292,7 @@ public class AndroidCrossPlatform : CrossPlatform
         int num = 1;
         try
         {
-            num = (int)UnitedPlatform.Call<int>("AchivePlatformConfigHallThemeMode", new object[0]);
+            num = UnitedPlatform.Call<int>("AchivePlatformConfigHallThemeMode", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -313,8 +305,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("AchivePlatformConfigPlatformUrl", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("AchivePlatformConfigPlatformUrl", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -460,8 +451,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            int num = (int)UnitedPlatform.Call<int>("GetAccountCount", new object[0]);
-            return num;
+            return UnitedPlatform.Call<int>("GetAccountCount", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -474,7 +464,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("GetAccountBeanByIndex", new object[] {index});
+            string s = UnitedPlatform.Call<string>("GetAccountBeanByIndex", new object[] {index});
             AccountBean accountbean = new AccountBean();
             accountbean.Inter(s);
             return accountbean;
@@ -573,8 +563,7 @@ public class AndroidCrossPlatform : CrossPlatform
 	{
 		try
 		{
-            string accountlist = (string)UnitedPlatform.Call<string>("GetPlatformAccountList");
-			return accountlist;
+            return UnitedPlatform.Call<string>("GetPlatformAccountList");
 		}
 		catch (System.Exception exception)
 		{
@@ -854,8 +843,7 @@ public class AndroidCrossPlatform : CrossPlatform
 
     public override byte[] OnEncodeGB18030(string content)
     {
-        byte[] bytes= StringNatvieIconV.CallStatic<byte[]>("iconvStrint2GBKByteArrayUsePlatform", new object[] { content });
-        return bytes;
+        return StringNatvieIconV.CallStatic<byte[]>("iconvStrint2GBKByteArrayUsePlatform", new object[] { content });
     }
 
     public override void OnSavePhotoToNaviteDevice(string photoFilePath)
@@ -887,7 +875,7 @@ public class AndroidCrossPlatform : CrossPlatform
         bool flag=false;
         try
         {
-            flag=(bool)UnitedPlatform.Call<bool>("CheckNetConnect", new object[0]);
+            flag=UnitedPlatform.Call<bool>("CheckNetConnect", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -914,7 +902,7 @@ public class AndroidCrossPlatform : CrossPlatform
         bool flag=false;
         try
         {
-			flag = (bool)UnitedPlatform.Call<bool>("PlartformSupportLuaFunction", new object[] { funtionName });
+			flag = UnitedPlatform.Call<bool>("PlartformSupportLuaFunction", new object[] { funtionName });
         }
         catch (System.Exception exception)
         {
@@ -965,7 +953,7 @@ public class AndroidCrossPlatform : CrossPlatform
 		bool flag = false;
 		try
 		{
-			flag = (bool)UnitedPlatform.Call<bool>("PlatformCanOpenApplication",new object[]{pkg});
+			flag = UnitedPlatform.Call<bool>("PlatformCanOpenApplication",new object[]{pkg});
 		}
 		catch (System.Exception exception)
 		{
@@ -1049,8 +1037,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            byte[] abBytes = UnitedPlatform.Call<byte[]>("LoadAB", new object[] { path });
-            return abBytes;
+            return UnitedPlatform.Call<byte[]>("LoadAB", new object[] { path });
         }
         catch (System.Exception exception)
         {
