@@ -275,30 +275,30 @@ public class AndroidCrossPlatform : CrossPlatform
 
     public override int OnAchivePlatformGameReplaceVersion()
     {
-        int num = 1;
+        int version = 1;
         try
         {
-            num = UnitedPlatform.Call<int>("AchivePlatformGameReplaceVersion", new object[0]);
+            version = UnitedPlatform.Call<int>("AchivePlatformGameReplaceVersion", new object[0]);
         }
         catch (System.Exception exception)
         {
             UnityEngine.Debug.LogException(exception);
         }
-        return num;
+        return version;
     }
 
     public override int OnAchivePlatformConfigHallThemeMode()
     {
-        int num = 1;
+        int themeMode = 1;
         try
         {
-            num = UnitedPlatform.Call<int>("AchivePlatformConfigHallThemeMode", new object[0]);
+            themeMode = UnitedPlatform.Call<int>("AchivePlatformConfigHallThemeMode", new object[0]);
         }
         catch (System.Exception exception)
         {
             UnityEngine.Debug.LogException(exception);
         }
-        return num;
+        return themeMode;
     }
 
     public override string OnAchivePlatformConfigPlatformUrl()
@@ -464,9 +464,9 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = UnitedPlatform.Call<string>("GetAccountBeanByIndex", new object[] {index});
+            string beanText = UnitedPlatform.Call<string>("GetAccountBeanByIndex", new object[] {index});
             AccountBean accountbean = new AccountBean();
-            accountbean.Inter(s);
+            accountbean.Inter(beanText);
             return accountbean;
         }
         catch (System.Exception exception)
@@ -872,16 +872,16 @@ public class AndroidCrossPlatform : CrossPlatform
 
       public override bool OnCheckNetConnect()
     {
-        bool flag=false;
+        bool connected=false;
         try
         {
-            flag=UnitedPlatform.Call<bool>("CheckNetConnect", new object[0]);
+            connected=UnitedPlatform.Call<bool>("CheckNetConnect", new object[0]);
         }
         catch (System.Exception exception)
         {
             UnityEngine.Debug.LogError(exception);
         }
-		return flag;
+		return connected;
     }
 
     public override void OnUpZipFile(string inZipFile, string folderPath)
@@ -899,16 +899,16 @@ public class AndroidCrossPlatform : CrossPlatform
 
     public override bool OnPlartformSupportLuaFunction(string funtionName)
     {
-        bool flag=false;
+        bool supported=false;
         try
         {
-			flag = UnitedPlatform.Call<bool>("PlartformSupportLuaFunction", new object[] { funtionName });
+			supported = UnitedPlatform.Call<bool>("PlartformSupportLuaFunction", new object[] { funtionName });
         }
         catch (System.Exception exception)
         {
             UnityEngine.Debug.LogError(exception);
         }
-		return flag;
+		return supported;
     }
 
 
@@ -950,16 +950,16 @@ public class AndroidCrossPlatform : CrossPlatform
 
     public override bool OnPlatformCanOpenApplication(string pkg)
     {
-		bool flag = false;
+		bool canOpen = false;
 		try
 		{
-			flag = UnitedPlatform.Call<bool>("PlatformCanOpenApplication",new object[]{pkg});
+			canOpen = UnitedPlatform.Call<bool>("PlatformCanOpenApplication",new object[]{pkg});
 		}
 		catch (System.Exception exception)
 		{
 			UnityEngine.Debug.LogError(exception);
 		}
-		return flag;
+		return canOpen;
     }
 
     public override void OnPlatformOpenApplication(string pkg, string pkg_url)
