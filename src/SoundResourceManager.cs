@@ -7,26 +7,26 @@ using System.IO;
 public class SoundResourceManager : MonoBehaviour
 {
 
-    private static GameObject obj;
+    private static GameObject container;
     private static SoundResourceManager instance;
     private static string CONTAINERNAME = "SoundResourceManager";
     private LuaScriptMgr uluaMgr;
     protected Dictionary<string, AssetBundle> pageBundleDictionary = new Dictionary<string, AssetBundle>();
 
 
-    public static GameObject Obj
+    public static GameObject Container
     {
         get
         {
-            if (obj == null)
+            if (container == null)
             {
-                obj = GameObject.Find(CONTAINERNAME);
-                if (obj == null)
+                container = GameObject.Find(CONTAINERNAME);
+                if (container == null)
                 {
-                    obj = new GameObject(CONTAINERNAME);
+                    container = new GameObject(CONTAINERNAME);
                 }
             }
-            return obj;
+            return container;
         }
     }
 
@@ -36,10 +36,10 @@ public class SoundResourceManager : MonoBehaviour
         {
             if (instance == null)
             {
-                instance = Obj.GetComponent<SoundResourceManager>();
+                instance = Container.GetComponent<SoundResourceManager>();
                 if (instance == null)
                 {
-                    instance = Obj.AddComponent<SoundResourceManager>();
+                    instance = Container.AddComponent<SoundResourceManager>();
                 }
             }
             return instance;
@@ -62,11 +62,11 @@ public class SoundResourceManager : MonoBehaviour
             {
                 string name = o.ToString().Trim();
                 if (string.IsNullOrEmpty(name)) continue;
-                byte[] stream = null;
+                byte[] bytes = null;
                 AssetBundle bundle = null;
-                string uri = SimpleFramework.Util.DataPath + name.Trim() + ".assetbundle";
-                stream = File.ReadAllBytes(uri);
-                bundle = AssetBundle.CreateFromMemoryImmediate(stream);
+                string path = SimpleFramework.Util.DataPath + name.Trim() + ".assetbundle";
+                bytes = File.ReadAllBytes(path);
+                bundle = AssetBundle.CreateFromMemoryImmediate(bytes);
 
 
                 if (!pageBundleDictionary.ContainsKey(name))
