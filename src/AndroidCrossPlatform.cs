@@ -22,8 +22,7 @@ public class AndroidCrossPlatform : CrossPlatform
                 try
                 {
                     AndroidJavaClass unitedplatform = new AndroidJavaClass("cn.lanteren.nanive.crossplatform.UnitedPlatform");
-                    AndroidJavaObject instance = unitedplatform.CallStatic<AndroidJavaObject>("getInstance");
-                    mUnitedPlatform = instance;
+                    mUnitedPlatform = unitedplatform.CallStatic<AndroidJavaObject>("getInstance");
                     Debug.Log("    unity   UnitedPlatform=" + mUnitedPlatform);
                 }
                 catch(Exception e)
@@ -45,8 +44,7 @@ public class AndroidCrossPlatform : CrossPlatform
             {
                 try
                 {
-                    AndroidJavaObject s = new AndroidJavaObject("cn.lanteren.nanive.StringNativeIconv");
-                    mStringNativeIconV = s;
+                    mStringNativeIconV = new AndroidJavaObject("cn.lanteren.nanive.StringNativeIconv");
                 }
                 catch(Exception e)
                 {
@@ -99,8 +97,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("GetUUID", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("GetUUID", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -131,8 +128,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("AchivePlatformUMengKey", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("AchivePlatformUMengKey", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -145,8 +141,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("AchivePlatformSource", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("AchivePlatformSource", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -159,8 +154,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("AchivePlatformDeviceType", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("AchivePlatformDeviceType", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -173,8 +167,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("AchivePlatformFileDir", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("AchivePlatformFileDir", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -235,8 +228,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("AchivePlatformVersion", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("AchivePlatformVersion", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -283,38 +275,37 @@ public class AndroidCrossPlatform : CrossPlatform
 
     public override int OnAchivePlatformGameReplaceVersion()
     {
-        int num = 1;
+        int version = 1;
         try
         {
-            num = (int)UnitedPlatform.Call<int>("AchivePlatformGameReplaceVersion", new object[0]);
+            version = UnitedPlatform.Call<int>("AchivePlatformGameReplaceVersion", new object[0]);
         }
         catch (System.Exception exception)
         {
             UnityEngine.Debug.LogException(exception);
         }
-        return num;
+        return version;
     }
 
     public override int OnAchivePlatformConfigHallThemeMode()
     {
-        int num = 1;
+        int themeMode = 1;
         try
         {
-            num = (int)UnitedPlatform.Call<int>("AchivePlatformConfigHallThemeMode", new object[0]);
+            themeMode = UnitedPlatform.Call<int>("AchivePlatformConfigHallThemeMode", new object[0]);
         }
         catch (System.Exception exception)
         {
             UnityEngine.Debug.LogException(exception);
         }
-        return num;
+        return themeMode;
     }
 
     public override string OnAchivePlatformConfigPlatformUrl()
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("AchivePlatformConfigPlatformUrl", new object[0]);
-            return s;
+            return UnitedPlatform.Call<string>("AchivePlatformConfigPlatformUrl", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -460,8 +451,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            int num = (int)UnitedPlatform.Call<int>("GetAccountCount", new object[0]);
-            return num;
+            return UnitedPlatform.Call<int>("GetAccountCount", new object[0]);
         }
         catch (System.Exception exception)
         {
@@ -474,9 +464,9 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            string s = (string)UnitedPlatform.Call<string>("GetAccountBeanByIndex", new object[] {index});
+            string beanText = UnitedPlatform.Call<string>("GetAccountBeanByIndex", new object[] {index});
             AccountBean accountbean = new AccountBean();
-            accountbean.Inter(s);
+            accountbean.Inter(beanText);
             return accountbean;
         }
         catch (System.Exception exception)
@@ -573,8 +563,7 @@ public class AndroidCrossPlatform : CrossPlatform
 	{
 		try
 		{
-            string accountlist = (string)UnitedPlatform.Call<string>("GetPlatformAccountList");
-			return accountlist;
+            return UnitedPlatform.Call<string>("GetPlatformAccountList");
 		}
 		catch (System.Exception exception)
 		{
@@ -854,8 +843,7 @@ public class AndroidCrossPlatform : CrossPlatform
 
     public override byte[] OnEncodeGB18030(string content)
     {
-        byte[] bytes= StringNatvieIconV.CallStatic<byte[]>("iconvStrint2GBKByteArrayUsePlatform", new object[] { content });
-        return bytes;
+        return StringNatvieIconV.CallStatic<byte[]>("iconvStrint2GBKByteArrayUsePlatform", new object[] { content });
     }
 
     public override void OnSavePhotoToNaviteDevice(string photoFilePath)
@@ -884,16 +872,16 @@ public class AndroidCrossPlatform : CrossPlatform
 
       public override bool OnCheckNetConnect()
     {
-        bool flag=false;
+        bool connected=false;
         try
         {
-            flag=(bool)UnitedPlatform.Call<bool>("CheckNetConnect", new object[0]);
+            connected=UnitedPlatform.Call<bool>("CheckNetConnect", new object[0]);
         }
         catch (System.Exception exception)
         {
             UnityEngine.Debug.LogError(exception);
         }
-		return flag;
+		return connected;
     }
 
     public override void OnUpZipFile(string inZipFile, string folderPath)
@@ -911,16 +899,16 @@ public class AndroidCrossPlatform : CrossPlatform
 
     public override bool OnPlartformSupportLuaFunction(string funtionName)
     {
-        bool flag=false;
+        bool supported=false;
         try
         {
-			flag = (bool)UnitedPlatform.Call<bool>("PlartformSupportLuaFunction", new object[] { funtionName });
+			supported = UnitedPlatform.Call<bool>("PlartformSupportLuaFunction", new object[] { funtionName });
         }
         catch (System.Exception exception)
         {
             UnityEngine.Debug.LogError(exception);
         }
-		return flag;
+		return supported;
     }
 
 
@@ -962,16 +950,16 @@ public class AndroidCrossPlatform : CrossPlatform
 
     public override bool OnPlatformCanOpenApplication(string pkg)
     {
-		bool flag = false;
+		bool canOpen = false;
 		try
 		{
-			flag = (bool)UnitedPlatform.Call<bool>("PlatformCanOpenApplication",new object[]{pkg});
+			canOpen = UnitedPlatform.Call<bool>("PlatformCanOpenApplication",new object[]{pkg});
 		}
 		catch (System.Exception exception)
 		{
 			UnityEngine.Debug.LogError(exception);
 		}
-		return flag;
+		return canOpen;
     }
 
     public override void OnPlatformOpenApplication(string pkg, string pkg_url)
@@ -1049,8 +1037,7 @@ public class AndroidCrossPlatform : CrossPlatform
     {
         try
         {
-            byte[] abBytes = UnitedPlatform.Call<byte[]>("LoadAB", new object[] { path });
-            return abBytes;
+            return UnitedPlatform.Call<byte[]>("LoadAB", new object[] { path });
         }
         catch (System.Exception exception)
         {
