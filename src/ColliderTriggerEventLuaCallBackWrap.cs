@@ -15,7 +15,7 @@ public class ColliderTriggerEventLuaCallBackWrap
 	{
 		// Scripts call these methods by name, and Lua runs __eq as the metamethod for the ==
 		// operator between two wrapped objects.
-		LuaMethod[] array = new LuaMethod[]
+		LuaMethod[] regs = new LuaMethod[]
 		{
 			new LuaMethod("New", new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap._CreateColliderTriggerEventLuaCallBack)),
 			new LuaMethod("GetClassType", new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.GetClassType)),
@@ -24,14 +24,14 @@ public class ColliderTriggerEventLuaCallBackWrap
 		// Each field lists its getter first and its setter second, so reading
 		// obj.TriggerEnterCallback runs get_TriggerEnterCallback and assigning to it runs
 		// set_TriggerEnterCallback.
-		LuaField[] basicFields = new LuaField[]
+		LuaField[] fields = new LuaField[]
 		{
 			new LuaField("TriggerEnterCallback", new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.get_TriggerEnterCallback), new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.set_TriggerEnterCallback)),
 			new LuaField("TriggerExitCallback", new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.get_TriggerExitCallback), new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.set_TriggerExitCallback)),
 			new LuaField("TriggerStayCallback", new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.get_TriggerStayCallback), new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.set_TriggerStayCallback)),
 			new LuaField("TriggerController", new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.get_TriggerController), new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.set_TriggerController))
 		};
-		LuaScriptMgr.RegisterLib(L, "ColliderTriggerEventLuaCallBack", typeof(ColliderTriggerEventLuaCallBack), array, basicFields, typeof(UnityEngine.MonoBehaviour));
+		LuaScriptMgr.RegisterLib(L, "ColliderTriggerEventLuaCallBack", typeof(ColliderTriggerEventLuaCallBack), regs, fields, typeof(UnityEngine.MonoBehaviour));
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
@@ -242,8 +242,8 @@ public class ColliderTriggerEventLuaCallBackWrap
 		// Unity's overloaded == compares identity and treats a destroyed object as equal to null,
 		// so two destroyed components, or a destroyed component and a non-Unity value, compare as
 		// true.
-		bool b = x == y;
-		LuaScriptMgr.Push(L, b);
+		bool o = x == y;
+		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 

@@ -82,8 +82,8 @@ public class Com_Garledor_GameLib_UI_MJUIMarkWrap
 		LuaScriptMgr.CheckArgsCount(L, 2);
 		UnityEngine.Object x = LuaScriptMgr.GetLuaObject(L, 1) as UnityEngine.Object;
 		UnityEngine.Object y = LuaScriptMgr.GetLuaObject(L, 2) as UnityEngine.Object;
-		bool flag = x == y;
-		LuaScriptMgr.Push(L, flag);
+		bool o = x == y;
+		LuaScriptMgr.Push(L, o);
 		return 1;
 	}
 

@@ -7,7 +7,7 @@ public class GunMoveControllerWrap
 	private static Type classType = typeof(GunMoveController);
 	
 	public static void Register(IntPtr L){
-		LuaMethod[] arrayMethod = new LuaMethod[]{
+		LuaMethod[] regs = new LuaMethod[]{
 			new LuaMethod("StartMoveAction", StartMoveAction),
 			new LuaMethod("New", _CreateGunMoveController),
 			new LuaMethod("GetClassType", GetClassType),
@@ -21,7 +21,7 @@ public class GunMoveControllerWrap
 			new LuaField("extraObject2", get_extraObject2, set_extraObject2),
 			new LuaField("IsMyGunController", get_IsMyGunController, set_IsMyGunController),
 		};
-		LuaScriptMgr.RegisterLib(L, "GunMoveController", typeof(GunMoveController), arrayMethod, fields, typeof(UnityEngine.MonoBehaviour));
+		LuaScriptMgr.RegisterLib(L, "GunMoveController", typeof(GunMoveController), regs, fields, typeof(UnityEngine.MonoBehaviour));
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

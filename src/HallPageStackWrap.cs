@@ -7,7 +7,7 @@ public class HallPageStackWrap
 	private static Type classType = typeof(HallPageStack);
 	
 	public static void Register(IntPtr L){
-		LuaMethod[] arrayMethod = new LuaMethod[]{
+		LuaMethod[] regs = new LuaMethod[]{
 			new LuaMethod("GetCurrentPageLevel", GetCurrentPageLevel),
 			new LuaMethod("New", _CreateHallPageStack),
 			new LuaMethod("GetClassType", GetClassType),
@@ -19,7 +19,7 @@ public class HallPageStackWrap
 			new LuaField("Obj", get_Obj, null),
 			new LuaField("Instance", get_Instance, null),
 		};
-		LuaScriptMgr.RegisterLib(L, "HallPageStack", typeof(HallPageStack), arrayMethod, fields, typeof(BasePage));
+		LuaScriptMgr.RegisterLib(L, "HallPageStack", typeof(HallPageStack), regs, fields, typeof(BasePage));
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

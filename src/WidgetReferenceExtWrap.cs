@@ -10,7 +10,7 @@ public class WidgetReferenceExtWrap
 
 	public static void Register(IntPtr L)
 	{
-        LuaMethod[] regs1 =new LuaMethod[] {
+        LuaMethod[] regs =new LuaMethod[] {
 			new LuaMethod("GetGameObjectByName", GetGameObjectByName),
 			new LuaMethod("GetGameObjectByIndex", GetGameObjectByIndex),
 			new LuaMethod("GetComponentByIndex", GetComponentByIndex),
@@ -23,10 +23,10 @@ public class WidgetReferenceExtWrap
 			new LuaMethod("__eq", Lua_Eq),
 		};
 
-        LuaField[] fields1 =new LuaField[] {
+        LuaField[] fields =new LuaField[] {
         };
 
-		LuaScriptMgr.RegisterLib(L, "WidgetReferenceExt", typeof(WidgetReferenceExt), regs1, fields1, typeof(UnityEngine.MonoBehaviour));
+		LuaScriptMgr.RegisterLib(L, "WidgetReferenceExt", typeof(WidgetReferenceExt), regs, fields, typeof(UnityEngine.MonoBehaviour));
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

@@ -10,7 +10,7 @@ public class WidgetReferenceWrap
 
 	public static void Register(IntPtr L)
 	{
-        LuaMethod[] regs1 =new LuaMethod[] {
+        LuaMethod[] regs =new LuaMethod[] {
 			new LuaMethod("GetGameObjectByName", GetGameObjectByName),
 			new LuaMethod("GetComponentByName", GetComponentByName),
 			new LuaMethod("New", _CreateWidgetReference),
@@ -18,11 +18,11 @@ public class WidgetReferenceWrap
 			new LuaMethod("__eq", Lua_Eq),
 		};
 
-        LuaField[] fields1 =new LuaField[] {
+        LuaField[] fields =new LuaField[] {
 			new LuaField("widgetComponent", get_widgetComponent, set_widgetComponent),
 		};
 
-		LuaScriptMgr.RegisterLib(L, "WidgetReference", typeof(WidgetReference), regs1, fields1, typeof(UnityEngine.MonoBehaviour));
+		LuaScriptMgr.RegisterLib(L, "WidgetReference", typeof(WidgetReference), regs, fields, typeof(UnityEngine.MonoBehaviour));
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]

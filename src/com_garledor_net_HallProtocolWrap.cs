@@ -10,7 +10,7 @@ public class com_garledor_net_HallProtocolWrap
 
 	public static void Register(IntPtr L)
 	{
-        LuaMethod[] regs1 =new LuaMethod[] {
+        LuaMethod[] regs =new LuaMethod[] {
 			new LuaMethod("GetInstance", GetInstance),
 			new LuaMethod("connectHallServer", connectHallServer),
 			new LuaMethod("hallConnectSuccess", hallConnectSuccess),
@@ -26,11 +26,11 @@ public class com_garledor_net_HallProtocolWrap
 			new LuaMethod("GetClassType", GetClassType),
 		};
 
-        LuaField[] fields1 =new LuaField[] {
+        LuaField[] fields =new LuaField[] {
 			new LuaField("IsLoginHallSuccess", get_IsLoginHallSuccess, null),
 		};
 
-		LuaScriptMgr.RegisterLib(L, "com.garledor.net.HallProtocol", typeof(com.garledor.net.HallProtocol), regs1, fields1, typeof(object));
+		LuaScriptMgr.RegisterLib(L, "com.garledor.net.HallProtocol", typeof(com.garledor.net.HallProtocol), regs, fields, typeof(object));
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
