@@ -17,19 +17,19 @@ public class ColliderTriggerEventLuaCallBackWrap
 		// operator between two wrapped objects.
 		LuaMethod[] regs = new LuaMethod[]
 		{
-			new LuaMethod("New", new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap._CreateColliderTriggerEventLuaCallBack)),
-			new LuaMethod("GetClassType", new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.GetClassType)),
-			new LuaMethod("__eq", new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.Lua_Eq))
+			new LuaMethod("New", _CreateColliderTriggerEventLuaCallBack),
+			new LuaMethod("GetClassType", GetClassType),
+			new LuaMethod("__eq", Lua_Eq)
 		};
 		// Each field lists its getter first and its setter second, so reading
 		// obj.TriggerEnterCallback runs get_TriggerEnterCallback and assigning to it runs
 		// set_TriggerEnterCallback.
 		LuaField[] fields = new LuaField[]
 		{
-			new LuaField("TriggerEnterCallback", new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.get_TriggerEnterCallback), new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.set_TriggerEnterCallback)),
-			new LuaField("TriggerExitCallback", new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.get_TriggerExitCallback), new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.set_TriggerExitCallback)),
-			new LuaField("TriggerStayCallback", new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.get_TriggerStayCallback), new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.set_TriggerStayCallback)),
-			new LuaField("TriggerController", new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.get_TriggerController), new LuaCSFunction(ColliderTriggerEventLuaCallBackWrap.set_TriggerController))
+			new LuaField("TriggerEnterCallback", get_TriggerEnterCallback, set_TriggerEnterCallback),
+			new LuaField("TriggerExitCallback", get_TriggerExitCallback, set_TriggerExitCallback),
+			new LuaField("TriggerStayCallback", get_TriggerStayCallback, set_TriggerStayCallback),
+			new LuaField("TriggerController", get_TriggerController, set_TriggerController)
 		};
 		LuaScriptMgr.RegisterLib(L, "ColliderTriggerEventLuaCallBack", typeof(ColliderTriggerEventLuaCallBack), regs, fields, typeof(UnityEngine.MonoBehaviour));
 	}

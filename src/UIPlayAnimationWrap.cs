@@ -12,25 +12,25 @@ public class UIPlayAnimationWrap
 	{
 		LuaScriptMgr.RegisterLib(L, "UIPlayAnimation", classType, new LuaMethod[]
 		{
-			new LuaMethod("Play", new LuaCSFunction(UIPlayAnimationWrap.Play)),
-			new LuaMethod("PlayForward", new LuaCSFunction(UIPlayAnimationWrap.PlayForward)),
-			new LuaMethod("PlayReverse", new LuaCSFunction(UIPlayAnimationWrap.PlayReverse)),
-			new LuaMethod("New", new LuaCSFunction(UIPlayAnimationWrap._CreateUIPlayAnimation)),
-			new LuaMethod("GetClassType", new LuaCSFunction(UIPlayAnimationWrap.GetClassType)),
-			new LuaMethod("__eq", new LuaCSFunction(UIPlayAnimationWrap.Lua_Eq))
+			new LuaMethod("Play", Play),
+			new LuaMethod("PlayForward", PlayForward),
+			new LuaMethod("PlayReverse", PlayReverse),
+			new LuaMethod("New", _CreateUIPlayAnimation),
+			new LuaMethod("GetClassType", GetClassType),
+			new LuaMethod("__eq", Lua_Eq)
 		}, new LuaField[]
 		{
-			new LuaField("current", new LuaCSFunction(UIPlayAnimationWrap.get_current), new LuaCSFunction(UIPlayAnimationWrap.set_current)),
-			new LuaField("target", new LuaCSFunction(UIPlayAnimationWrap.get_target), new LuaCSFunction(UIPlayAnimationWrap.set_target)),
-			new LuaField("animator", new LuaCSFunction(UIPlayAnimationWrap.get_animator), new LuaCSFunction(UIPlayAnimationWrap.set_animator)),
-			new LuaField("clipName", new LuaCSFunction(UIPlayAnimationWrap.get_clipName), new LuaCSFunction(UIPlayAnimationWrap.set_clipName)),
-			new LuaField("trigger", new LuaCSFunction(UIPlayAnimationWrap.get_trigger), new LuaCSFunction(UIPlayAnimationWrap.set_trigger)),
-			new LuaField("playDirection", new LuaCSFunction(UIPlayAnimationWrap.get_playDirection), new LuaCSFunction(UIPlayAnimationWrap.set_playDirection)),
-			new LuaField("resetOnPlay", new LuaCSFunction(UIPlayAnimationWrap.get_resetOnPlay), new LuaCSFunction(UIPlayAnimationWrap.set_resetOnPlay)),
-			new LuaField("clearSelection", new LuaCSFunction(UIPlayAnimationWrap.get_clearSelection), new LuaCSFunction(UIPlayAnimationWrap.set_clearSelection)),
-			new LuaField("ifDisabledOnPlay", new LuaCSFunction(UIPlayAnimationWrap.get_ifDisabledOnPlay), new LuaCSFunction(UIPlayAnimationWrap.set_ifDisabledOnPlay)),
-			new LuaField("disableWhenFinished", new LuaCSFunction(UIPlayAnimationWrap.get_disableWhenFinished), new LuaCSFunction(UIPlayAnimationWrap.set_disableWhenFinished)),
-			new LuaField("onFinished", new LuaCSFunction(UIPlayAnimationWrap.get_onFinished), new LuaCSFunction(UIPlayAnimationWrap.set_onFinished))
+			new LuaField("current", get_current, set_current),
+			new LuaField("target", get_target, set_target),
+			new LuaField("animator", get_animator, set_animator),
+			new LuaField("clipName", get_clipName, set_clipName),
+			new LuaField("trigger", get_trigger, set_trigger),
+			new LuaField("playDirection", get_playDirection, set_playDirection),
+			new LuaField("resetOnPlay", get_resetOnPlay, set_resetOnPlay),
+			new LuaField("clearSelection", get_clearSelection, set_clearSelection),
+			new LuaField("ifDisabledOnPlay", get_ifDisabledOnPlay, set_ifDisabledOnPlay),
+			new LuaField("disableWhenFinished", get_disableWhenFinished, set_disableWhenFinished),
+			new LuaField("onFinished", get_onFinished, set_onFinished)
 		}, typeof(UnityEngine.MonoBehaviour));
 	}
 
