@@ -41,9 +41,9 @@ public class Com_Garledor_GameLib_UI_MJUIAnimationScaleWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int get_From(IntPtr L)
 	{
-		object obj = LuaScriptMgr.GetLuaObject(L, 1);
-		MJUIAnimationScale mjuianimationScale = (MJUIAnimationScale)obj;
-		if (mjuianimationScale == null)
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		MJUIAnimationScale obj = (MJUIAnimationScale)o;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -55,16 +55,16 @@ public class Com_Garledor_GameLib_UI_MJUIAnimationScaleWrap
 				LuaDLL.luaL_error(L, "attempt to index From on a nil value");
 			}
 		}
-		LuaScriptMgr.Push(L, mjuianimationScale.From);
+		LuaScriptMgr.Push(L, obj.From);
 		return 1;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int get_To(IntPtr L)
 	{
-		object obj = LuaScriptMgr.GetLuaObject(L, 1);
-		MJUIAnimationScale mjuianimationScale = (MJUIAnimationScale)obj;
-		if (mjuianimationScale == null)
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		MJUIAnimationScale obj = (MJUIAnimationScale)o;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -76,16 +76,16 @@ public class Com_Garledor_GameLib_UI_MJUIAnimationScaleWrap
 				LuaDLL.luaL_error(L, "attempt to index To on a nil value");
 			}
 		}
-		LuaScriptMgr.Push(L, mjuianimationScale.To);
+		LuaScriptMgr.Push(L, obj.To);
 		return 1;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int set_From(IntPtr L)
 	{
-		object obj = LuaScriptMgr.GetLuaObject(L, 1);
-		MJUIAnimationScale mjuianimationScale = (MJUIAnimationScale)obj;
-		if (mjuianimationScale == null)
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		MJUIAnimationScale obj = (MJUIAnimationScale)o;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -97,16 +97,16 @@ public class Com_Garledor_GameLib_UI_MJUIAnimationScaleWrap
 				LuaDLL.luaL_error(L, "attempt to index From on a nil value");
 			}
 		}
-		mjuianimationScale.From = LuaScriptMgr.GetVector3(L, 3);
+		obj.From = LuaScriptMgr.GetVector3(L, 3);
 		return 0;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int set_To(IntPtr L)
 	{
-		object obj = LuaScriptMgr.GetLuaObject(L, 1);
-		MJUIAnimationScale mjuianimationScale = (MJUIAnimationScale)obj;
-		if (mjuianimationScale == null)
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		MJUIAnimationScale obj = (MJUIAnimationScale)o;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -118,7 +118,7 @@ public class Com_Garledor_GameLib_UI_MJUIAnimationScaleWrap
 				LuaDLL.luaL_error(L, "attempt to index To on a nil value");
 			}
 		}
-		mjuianimationScale.To = LuaScriptMgr.GetVector3(L, 3);
+		obj.To = LuaScriptMgr.GetVector3(L, 3);
 		return 0;
 	}
 
@@ -126,8 +126,8 @@ public class Com_Garledor_GameLib_UI_MJUIAnimationScaleWrap
 	private static int InitIn(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		MJUIAnimationScale mjuianimationScale = (MJUIAnimationScale)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Com.Garledor.GameLib.UI.MJUIAnimationScale");
-		mjuianimationScale.InitIn();
+		MJUIAnimationScale obj = (MJUIAnimationScale)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Com.Garledor.GameLib.UI.MJUIAnimationScale");
+		obj.InitIn();
 		return 0;
 	}
 
@@ -135,8 +135,8 @@ public class Com_Garledor_GameLib_UI_MJUIAnimationScaleWrap
 	private static int InitOut(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		MJUIAnimationScale mjuianimationScale = (MJUIAnimationScale)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Com.Garledor.GameLib.UI.MJUIAnimationScale");
-		mjuianimationScale.InitOut();
+		MJUIAnimationScale obj = (MJUIAnimationScale)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Com.Garledor.GameLib.UI.MJUIAnimationScale");
+		obj.InitOut();
 		return 0;
 	}
 
@@ -144,8 +144,8 @@ public class Com_Garledor_GameLib_UI_MJUIAnimationScaleWrap
 	private static int AnimaitonIn(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		MJUIAnimationScale mjuianimationScale = (MJUIAnimationScale)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Com.Garledor.GameLib.UI.MJUIAnimationScale");
-		mjuianimationScale.AnimaitonIn();
+		MJUIAnimationScale obj = (MJUIAnimationScale)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Com.Garledor.GameLib.UI.MJUIAnimationScale");
+		obj.AnimaitonIn();
 		return 0;
 	}
 
@@ -153,8 +153,8 @@ public class Com_Garledor_GameLib_UI_MJUIAnimationScaleWrap
 	private static int AnimationOut(IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		MJUIAnimationScale mjuianimationScale = (MJUIAnimationScale)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Com.Garledor.GameLib.UI.MJUIAnimationScale");
-		mjuianimationScale.AnimationOut();
+		MJUIAnimationScale obj = (MJUIAnimationScale)LuaScriptMgr.GetUnityObjectSelf(L, 1, "Com.Garledor.GameLib.UI.MJUIAnimationScale");
+		obj.AnimationOut();
 		return 0;
 	}
 

@@ -37,9 +37,9 @@ public class Com_Garledor_GameLib_UI_MJUIMarkWrap
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int get_Value(IntPtr L)
 	{
-		object obj = LuaScriptMgr.GetLuaObject(L, 1);
-		MJUIMark mjuimark = (MJUIMark)obj;
-		if (mjuimark == null)
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		MJUIMark obj = (MJUIMark)o;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -51,16 +51,16 @@ public class Com_Garledor_GameLib_UI_MJUIMarkWrap
 				LuaDLL.luaL_error(L, "attempt to index Value on a nil value");
 			}
 		}
-		LuaScriptMgr.Push(L, mjuimark.Value);
+		LuaScriptMgr.Push(L, obj.Value);
 		return 1;
 	}
 
 	[MonoPInvokeCallback(typeof(LuaCSFunction))]
 	private static int set_Value(IntPtr L)
 	{
-		object obj = LuaScriptMgr.GetLuaObject(L, 1);
-		MJUIMark mjuimark = (MJUIMark)obj;
-		if (mjuimark == null)
+		object o = LuaScriptMgr.GetLuaObject(L, 1);
+		MJUIMark obj = (MJUIMark)o;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -72,7 +72,7 @@ public class Com_Garledor_GameLib_UI_MJUIMarkWrap
 				LuaDLL.luaL_error(L, "attempt to index Value on a nil value");
 			}
 		}
-		mjuimark.Value = LuaScriptMgr.GetString(L, 3);
+		obj.Value = LuaScriptMgr.GetString(L, 3);
 		return 0;
 	}
 

@@ -59,8 +59,8 @@ public class UIPlayAnimationWrap
 	private static int get_target(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -72,7 +72,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index target on a nil value");
 			}
 		}
-		LuaScriptMgr.Push(L, uiplayAnimation.target);
+		LuaScriptMgr.Push(L, obj.target);
 		return 1;
 	}
 
@@ -80,8 +80,8 @@ public class UIPlayAnimationWrap
 	private static int get_animator(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -93,7 +93,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index animator on a nil value");
 			}
 		}
-		LuaScriptMgr.Push(L, uiplayAnimation.animator);
+		LuaScriptMgr.Push(L, obj.animator);
 		return 1;
 	}
 
@@ -101,8 +101,8 @@ public class UIPlayAnimationWrap
 	private static int get_clipName(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -114,7 +114,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index clipName on a nil value");
 			}
 		}
-		LuaScriptMgr.Push(L, uiplayAnimation.clipName);
+		LuaScriptMgr.Push(L, obj.clipName);
 		return 1;
 	}
 
@@ -122,8 +122,8 @@ public class UIPlayAnimationWrap
 	private static int get_trigger(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -135,7 +135,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index trigger on a nil value");
 			}
 		}
-		LuaScriptMgr.Push(L, uiplayAnimation.trigger);
+		LuaScriptMgr.Push(L, obj.trigger);
 		return 1;
 	}
 
@@ -143,8 +143,8 @@ public class UIPlayAnimationWrap
 	private static int get_playDirection(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -156,7 +156,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index playDirection on a nil value");
 			}
 		}
-		LuaScriptMgr.Push(L, uiplayAnimation.playDirection);
+		LuaScriptMgr.Push(L, obj.playDirection);
 		return 1;
 	}
 
@@ -164,8 +164,8 @@ public class UIPlayAnimationWrap
 	private static int get_resetOnPlay(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -177,7 +177,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index resetOnPlay on a nil value");
 			}
 		}
-		LuaScriptMgr.Push(L, uiplayAnimation.resetOnPlay);
+		LuaScriptMgr.Push(L, obj.resetOnPlay);
 		return 1;
 	}
 
@@ -185,8 +185,8 @@ public class UIPlayAnimationWrap
 	private static int get_clearSelection(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -198,7 +198,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index clearSelection on a nil value");
 			}
 		}
-		LuaScriptMgr.Push(L, uiplayAnimation.clearSelection);
+		LuaScriptMgr.Push(L, obj.clearSelection);
 		return 1;
 	}
 
@@ -206,8 +206,8 @@ public class UIPlayAnimationWrap
 	private static int get_ifDisabledOnPlay(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -219,7 +219,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index ifDisabledOnPlay on a nil value");
 			}
 		}
-		LuaScriptMgr.Push(L, uiplayAnimation.ifDisabledOnPlay);
+		LuaScriptMgr.Push(L, obj.ifDisabledOnPlay);
 		return 1;
 	}
 
@@ -227,8 +227,8 @@ public class UIPlayAnimationWrap
 	private static int get_disableWhenFinished(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -240,7 +240,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index disableWhenFinished on a nil value");
 			}
 		}
-		LuaScriptMgr.Push(L, uiplayAnimation.disableWhenFinished);
+		LuaScriptMgr.Push(L, obj.disableWhenFinished);
 		return 1;
 	}
 
@@ -248,8 +248,8 @@ public class UIPlayAnimationWrap
 	private static int get_onFinished(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -261,7 +261,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index onFinished on a nil value");
 			}
 		}
-		LuaScriptMgr.PushObject(L, uiplayAnimation.onFinished);
+		LuaScriptMgr.PushObject(L, obj.onFinished);
 		return 1;
 	}
 
@@ -276,8 +276,8 @@ public class UIPlayAnimationWrap
 	private static int set_target(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -289,7 +289,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index target on a nil value");
 			}
 		}
-		uiplayAnimation.target = (UnityEngine.Animation)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.Animation));
+		obj.target = (UnityEngine.Animation)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.Animation));
 		return 0;
 	}
 
@@ -297,8 +297,8 @@ public class UIPlayAnimationWrap
 	private static int set_animator(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -310,7 +310,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index animator on a nil value");
 			}
 		}
-		uiplayAnimation.animator = (UnityEngine.Animator)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.Animator));
+		obj.animator = (UnityEngine.Animator)LuaScriptMgr.GetUnityObject(L, 3, typeof(UnityEngine.Animator));
 		return 0;
 	}
 
@@ -318,8 +318,8 @@ public class UIPlayAnimationWrap
 	private static int set_clipName(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -331,7 +331,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index clipName on a nil value");
 			}
 		}
-		uiplayAnimation.clipName = LuaScriptMgr.GetString(L, 3);
+		obj.clipName = LuaScriptMgr.GetString(L, 3);
 		return 0;
 	}
 
@@ -339,8 +339,8 @@ public class UIPlayAnimationWrap
 	private static int set_trigger(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -352,7 +352,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index trigger on a nil value");
 			}
 		}
-		uiplayAnimation.trigger = (AnimationOrTween.Trigger)((int)LuaScriptMgr.GetNetObject(L, 3, typeof(AnimationOrTween.Trigger)));
+		obj.trigger = (AnimationOrTween.Trigger)((int)LuaScriptMgr.GetNetObject(L, 3, typeof(AnimationOrTween.Trigger)));
 		return 0;
 	}
 
@@ -360,8 +360,8 @@ public class UIPlayAnimationWrap
 	private static int set_playDirection(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -373,7 +373,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index playDirection on a nil value");
 			}
 		}
-		uiplayAnimation.playDirection = (AnimationOrTween.Direction)((int)LuaScriptMgr.GetNetObject(L, 3, typeof(AnimationOrTween.Direction)));
+		obj.playDirection = (AnimationOrTween.Direction)((int)LuaScriptMgr.GetNetObject(L, 3, typeof(AnimationOrTween.Direction)));
 		return 0;
 	}
 
@@ -381,8 +381,8 @@ public class UIPlayAnimationWrap
 	private static int set_resetOnPlay(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -394,7 +394,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index resetOnPlay on a nil value");
 			}
 		}
-		uiplayAnimation.resetOnPlay = LuaScriptMgr.GetBoolean(L, 3);
+		obj.resetOnPlay = LuaScriptMgr.GetBoolean(L, 3);
 		return 0;
 	}
 
@@ -402,8 +402,8 @@ public class UIPlayAnimationWrap
 	private static int set_clearSelection(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -415,7 +415,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index clearSelection on a nil value");
 			}
 		}
-		uiplayAnimation.clearSelection = LuaScriptMgr.GetBoolean(L, 3);
+		obj.clearSelection = LuaScriptMgr.GetBoolean(L, 3);
 		return 0;
 	}
 
@@ -423,8 +423,8 @@ public class UIPlayAnimationWrap
 	private static int set_ifDisabledOnPlay(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -436,7 +436,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index ifDisabledOnPlay on a nil value");
 			}
 		}
-		uiplayAnimation.ifDisabledOnPlay = (AnimationOrTween.EnableCondition)((int)LuaScriptMgr.GetNetObject(L, 3, typeof(AnimationOrTween.EnableCondition)));
+		obj.ifDisabledOnPlay = (AnimationOrTween.EnableCondition)((int)LuaScriptMgr.GetNetObject(L, 3, typeof(AnimationOrTween.EnableCondition)));
 		return 0;
 	}
 
@@ -444,8 +444,8 @@ public class UIPlayAnimationWrap
 	private static int set_disableWhenFinished(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -457,7 +457,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index disableWhenFinished on a nil value");
 			}
 		}
-		uiplayAnimation.disableWhenFinished = (AnimationOrTween.DisableCondition)((int)LuaScriptMgr.GetNetObject(L, 3, typeof(AnimationOrTween.DisableCondition)));
+		obj.disableWhenFinished = (AnimationOrTween.DisableCondition)((int)LuaScriptMgr.GetNetObject(L, 3, typeof(AnimationOrTween.DisableCondition)));
 		return 0;
 	}
 
@@ -465,8 +465,8 @@ public class UIPlayAnimationWrap
 	private static int set_onFinished(System.IntPtr L)
 	{
 		object luaObject = LuaScriptMgr.GetLuaObject(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)luaObject;
-		if (uiplayAnimation == null)
+		UIPlayAnimation obj = (UIPlayAnimation)luaObject;
+		if (obj == null)
 		{
 			LuaTypes luaTypes = LuaDLL.lua_type(L, 1);
 			if (luaTypes == LuaTypes.LUA_TTABLE)
@@ -478,7 +478,7 @@ public class UIPlayAnimationWrap
 				LuaDLL.luaL_error(L, "attempt to index onFinished on a nil value");
 			}
 		}
-		uiplayAnimation.onFinished = (System.Collections.Generic.List<EventDelegate>)LuaScriptMgr.GetNetObject(L, 3, typeof(System.Collections.Generic.List<EventDelegate>));
+		obj.onFinished = (System.Collections.Generic.List<EventDelegate>)LuaScriptMgr.GetNetObject(L, 3, typeof(System.Collections.Generic.List<EventDelegate>));
 		return 0;
 	}
 
@@ -488,17 +488,17 @@ public class UIPlayAnimationWrap
 		int count = LuaDLL.lua_gettop(L);
 		if (count == 2)
 		{
-			UIPlayAnimation uiplayAnimation = (UIPlayAnimation)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIPlayAnimation");
+			UIPlayAnimation obj = (UIPlayAnimation)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIPlayAnimation");
 			bool forward = LuaScriptMgr.GetBoolean(L, 2);
-			uiplayAnimation.Play(forward);
+			obj.Play(forward);
 			return 0;
 		}
 		if (count == 3)
 		{
-			UIPlayAnimation uiplayAnimation2 = (UIPlayAnimation)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIPlayAnimation");
-			bool forward2 = LuaScriptMgr.GetBoolean(L, 2);
+			UIPlayAnimation obj = (UIPlayAnimation)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIPlayAnimation");
+			bool forward = LuaScriptMgr.GetBoolean(L, 2);
 			bool resetOnPlay = LuaScriptMgr.GetBoolean(L, 3);
-			uiplayAnimation2.Play(forward2, resetOnPlay);
+			obj.Play(forward, resetOnPlay);
 			return 0;
 		}
 		LuaDLL.luaL_error(L, "invalid arguments to method: UIPlayAnimation.Play");
@@ -509,8 +509,8 @@ public class UIPlayAnimationWrap
 	private static int PlayForward(System.IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIPlayAnimation");
-		uiplayAnimation.PlayForward();
+		UIPlayAnimation obj = (UIPlayAnimation)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIPlayAnimation");
+		obj.PlayForward();
 		return 0;
 	}
 
@@ -518,8 +518,8 @@ public class UIPlayAnimationWrap
 	private static int PlayReverse(System.IntPtr L)
 	{
 		LuaScriptMgr.CheckArgsCount(L, 1);
-		UIPlayAnimation uiplayAnimation = (UIPlayAnimation)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIPlayAnimation");
-		uiplayAnimation.PlayReverse();
+		UIPlayAnimation obj = (UIPlayAnimation)LuaScriptMgr.GetUnityObjectSelf(L, 1, "UIPlayAnimation");
+		obj.PlayReverse();
 		return 0;
 	}
 
