@@ -128,19 +128,19 @@ namespace com.garledor.net {
                 ipAdress = IPAddress.Parse(serveinfo.host);
             }
 
-            string newIPType = string.Empty;
+            string newServerIp = string.Empty;
             AddressFamily newAddressFamily = AddressFamily.InterNetwork;
 
             if (serveinfo.isDomain == false)
             {
-                getIPType(serveinfo.host, port.ToString(), out newIPType, out newAddressFamily);
-                if (!string.IsNullOrEmpty(newIPType))
+                getIPType(serveinfo.host, port.ToString(), out newServerIp, out newAddressFamily);
+                if (!string.IsNullOrEmpty(newServerIp))
                 {
-                    ipAdress = System.Net.IPAddress.Parse(newIPType);
+                    ipAdress = System.Net.IPAddress.Parse(newServerIp);
                 }
             }
 
-            LogUtils.LogError("Socket :" + newIPType + " " + ipAdress.ToString() + " " + newAddressFamily.ToString() + " " + ipAdress.IsIPv6LinkLocal + " " + ipAdress.IsIPv6Multicast + " " + ipAdress.IsIPv6SiteLocal);
+            LogUtils.LogError("Socket :" + newServerIp + " " + ipAdress.ToString() + " " + newAddressFamily.ToString() + " " + ipAdress.IsIPv6LinkLocal + " " + ipAdress.IsIPv6Multicast + " " + ipAdress.IsIPv6SiteLocal);
             clientSocket = new Socket(ipAdress.AddressFamily, SocketType.Stream, ProtocolType.Tcp);
             IPEndPoint ipEndpoint = new IPEndPoint(ipAdress, port);
             clientSocket.NoDelay = true;
@@ -237,8 +237,8 @@ namespace com.garledor.net {
         private void connectCallback(IAsyncResult asyncConnect)
         {
             isConnecting = false;
-            Socket connectSuccess = (Socket)asyncConnect.AsyncState;
-            if (asyncConnect.IsCompleted == true && connectSuccess.Connected == true)
+            Socket socket = (Socket)asyncConnect.AsyncState;
+            if (asyncConnect.IsCompleted == true && socket.Connected == true)
             {
                 StartConnectedTask();
                 if (lisitner != null)
@@ -262,14 +262,14 @@ namespace com.garledor.net {
         {
             if (clientSocket != null)
             {
-                bool timeOut = true;
+                bool heartInTime = true;
                 DateTime now = DateTime.Now;
                 double diffTime = now.Subtract(lastHeartTime).TotalMilliseconds;
                 if (diffTime > heatInterval)
                 {
-                    timeOut = false;
+                    heartInTime = false;
                 }
-                return clientSocket.Connected && timeOut;
+                return clientSocket.Connected && heartInTime;
             }
 
             return true;
@@ -311,10 +311,10 @@ namespace com.garledor.net {
                             while (isReceiveBuffer)
                             {
                                 m_byteBuffer.Position = 0;
-                                ushort byte1 = m_byteBuffer.PopByte();
-                                ushort byte2 = (ushort)(byte1 << 8);
-                                byte byte3 = m_byteBuffer.PopByte();
-                                ushort packLen = (ushort)(byte2 + byte3);
+                                ushort lenHigh = m_byteBuffer.PopByte();
+                                ushort lenHighShifted = (ushort)(lenHigh << 8);
+                                byte lenLow = m_byteBuffer.PopByte();
+                                ushort packLen = (ushort)(lenHighShifted + lenLow);
                                 if (m_byteBuffer.Length - 2 >= packLen)
                                 {
                                     m_byteBuffer.Position = 0;
@@ -408,24 +408,24 @@ namespace com.garledor.net {
                         pkg.Position = 6;
                         byte[] dataBuffer = pkg.PopByteArray();
                         pkg.Position = 3;
-                        byte byte1 = pkg.PopByte();
-                        uint byte2 = (uint)byte1;
-                        uint byte22 = byte2 << 16;
-                        uint byte3 = (uint)(byte22 & 0x00ff0000);
+                        byte highByte = pkg.PopByte();
+                        uint high = highByte;
+                        uint highShifted = high << 16;
+                        uint cmdH = highShifted & 0x00ff0000;
 
-                        byte byte4 = pkg.PopByte();
-                        uint byte5 = (uint)byte4;
-                        uint byte6 = byte5 << 8;
-                        uint byte7 = (uint)(byte6 & 0x0000ff00);
-                        byte byte8 = pkg.PopByte();
-                        uint byte9 = (uint)byte8;
-                        uint byte_11 = byte3 + byte7 + byte9;
-                        if (byte_11 == 0)
+                        byte midByte = pkg.PopByte();
+                        uint mid = midByte;
+                        uint midShifted = mid << 8;
+                        uint cmdM = midShifted & 0x0000ff00;
+                        byte lowByte = pkg.PopByte();
+                        uint cmdL = lowByte;
+                        uint cmd = cmdH + cmdM + cmdL;
+                        if (cmd == 0)
                         {
                         }
                         else if (lisitner != null)
                         {
-                            lisitner.didReceiveMessage(this, byte3, byte7, byte9, dataBuffer, dataBuffer.Length);
+                            lisitner.didReceiveMessage(this, cmdH, cmdM, cmdL, dataBuffer, dataBuffer.Length);
                         }
                     }
                 }
