@@ -149,8 +149,7 @@ namespace com.garledor.net
 					OnDidReceiveMessage.EndPCall(Off);
 				}
 			});
-			bool res = true;
-			return res;
+			return true;
 		}
 
 		public bool didReceiveMessage(uint Cmd_H, uint Cmd_M, uint Cmd_L, byte[] byteBuffer, int len) {
@@ -171,8 +170,7 @@ namespace com.garledor.net
 				}
 			});
 
-			bool res = true;
-			return res;
+			return true;
         }
 
 		/*      C#  --  LUA  方法调用  结束    */

@@ -61,8 +61,7 @@ namespace com.garledor.net {
         {
             if (Application.platform == RuntimePlatform.IPhonePlayer)
             {
-                string mIPv6 = getIPv6(mHost, mPort);
-                return mIPv6;
+                return getIPv6(mHost, mPort);
             }
             return mHost + "&&ipv4";
         }

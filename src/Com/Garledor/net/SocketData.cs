@@ -34,7 +34,7 @@ namespace com.garledor.net
             short sCheckSum = 0;
             for (int i = 3; i < m_wBufferSize; i++)
             {
-                short sValue =(short) (m_cbDataBuffer.Get(i));
+                short sValue = m_cbDataBuffer.Get(i);
                 sValue = (short)(sValue & 0xFF);
                 m_cbDataBuffer.Put(i, Packet.netskp_decodeMap[sValue]);
                 sValue = m_cbDataBuffer.Get(i);
@@ -54,7 +54,7 @@ namespace com.garledor.net
         }
         public static ushort SeedRandMap( ushort wSeed)
         {
-            uint dwHold = (uint)wSeed;
+            uint dwHold = wSeed;
             return (ushort)((long)(dwHold * 241103UL + 2533101UL) >> 16);
         }
         public static bool CrevasseBuffer()
