@@ -178,7 +178,7 @@ namespace com.garledor.net
 
 		private void reconnect()
 		{
-			if (GamePageStackManager.Instance.GetCurrentlevel() == 4 || GamePageStackManager.Instance.GetCurrentlevel() == 5)
+			if (GamePageStackManager.Instance.GetCurrentlevel() == (int)GamePageLevel.LEVEL_TABLE || GamePageStackManager.Instance.GetCurrentlevel() == (int)GamePageLevel.LEVEL_GAME)
 			{
 				if (!needReconnect) {
 					return;
