@@ -16,8 +16,8 @@ public class MJUIAutoPanel : MonoBehaviour
     }
     // Use this for initialization
     void Start () {
-        Vector4 vector = Panel.clipRange;
-        vector.z = vector.z * (Screen.width / 960f) / (Screen.height / 640f);
-        Panel.clipRange = vector;
+        Vector4 clip = Panel.clipRange;
+        clip.z = clip.z * (Screen.width / 960f) / (Screen.height / 640f);
+        Panel.clipRange = clip;
     }
 }

@@ -89,9 +89,9 @@ namespace Com.Garledor.GameLib.UI
 				mCenteredObject = closest.gameObject;
 
 				// Center the panel over the dragged object
-				Vector3 localOffset = panelTrans.InverseTransformPoint(closest.position);
-				Vector3 val = panelTrans.InverseTransformPoint(center);
-				Vector3 worldOffset = localOffset - val;
+				Vector3 localClosest = panelTrans.InverseTransformPoint(closest.position);
+				Vector3 localCenter = panelTrans.InverseTransformPoint(center);
+				Vector3 worldOffset = localClosest - localCenter;
 
 				if (mDrag.scale.x == 0f) worldOffset.x = 0f;
 				if (mDrag.scale.y == 0f) worldOffset.y = 0f;

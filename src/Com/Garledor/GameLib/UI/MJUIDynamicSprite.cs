@@ -40,13 +40,13 @@ namespace Com.Garledor.GameLib.UI
             }
         }
 
-        void SetState(MJUIState mState)
+        void SetState(MJUIState state)
         {
-            if (mState == null)
+            if (state == null)
             {
                 return;
             }
-            mState.OnState();
+            state.OnState();
         }
     }
 }

@@ -47,20 +47,20 @@ namespace Com.Garledor.GameLib.UI
             }
         }
 
-        void MJOnToggle(bool trigger)
+        void MJOnToggle(bool isOn)
         {
-            var tT = Thumb.transform;
-            if (trigger)
+            var thumbTrans = Thumb.transform;
+            if (isOn)
             {
                 Dsprite.Index = (int)MJToogleState.On;
-                tT.position = mCenter + new Vector3(mOffsetSize, 0, 0);
+                thumbTrans.position = mCenter + new Vector3(mOffsetSize, 0, 0);
             }
             else
             {
                 Dsprite.Index = (int)MJToogleState.Off;
-                tT.position = mCenter - new Vector3(mOffsetSize, 0, 0);
+                thumbTrans.position = mCenter - new Vector3(mOffsetSize, 0, 0);
             }
-            tT.localPosition = new Vector3(tT.localPosition.x, mThumbY, tT.localPosition.z);
+            thumbTrans.localPosition = new Vector3(thumbTrans.localPosition.x, mThumbY, thumbTrans.localPosition.z);
         }
 
         void OnSwitch()

@@ -20,13 +20,13 @@ namespace Com.Garledor.GameLib.UI
             OnStart();
             Reposition();
         }
-        bool isRoot = false;
+        bool isCellWidthScaled = false;
         public void Reposition()
         {
-            if (!isRoot)
+            if (!isCellWidthScaled)
             {
                 cellWidth = cellWidth * (Screen.width / 960f) / (Screen.height / 640f);
-                isRoot = true;
+                isCellWidthScaled = true;
             }
             base.Reposition();
         }

@@ -30,15 +30,15 @@ namespace Com.Garledor.GameLib.UI
 
         void OnSubmit()
         {
-            var mValue = NGUITools.StripSymbols(mInput.value);
-            if (!string.IsNullOrEmpty(mValue))
+            var inputValue = NGUITools.StripSymbols(mInput.value);
+            if (!string.IsNullOrEmpty(inputValue))
             {
                 mInput.selected = false;
             }
 
             if (OnValueSubmit != null)
             {
-                OnValueSubmit(mValue);
+                OnValueSubmit(inputValue);
             }
         }
     }

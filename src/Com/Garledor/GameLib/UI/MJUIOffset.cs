@@ -97,10 +97,10 @@ namespace Com.Garledor.GameLib.UI
         private void AdjustOffsetX()
         {
             // 根据设计屏幕算出来的参数  
-            float _scaleX = cacheS * Screen.width * (640.0f / Screen.height);
-            Vector3 _temp = transform.localPosition;
-            _temp.x = _scaleX;
-            transform.localPosition = _temp;
+            float _posX = cacheS * Screen.width * (640.0f / Screen.height);
+            Vector3 _pos = transform.localPosition;
+            _pos.x = _posX;
+            transform.localPosition = _pos;
         }
         /// <summary>
         /// Auto Adjust Scale  =>Cut The Edge Image of widget

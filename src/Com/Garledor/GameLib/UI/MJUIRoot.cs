@@ -17,10 +17,10 @@ namespace Com.Garledor.GameLib.UI
             UICamera _cam = gameObject.GetComponentInChildren<UICamera>();
             if (_cam != null)
             {
-                Camera mCam = _cam.GetComponent<Camera>();
-                if (mCam != null)
+                Camera cam = _cam.GetComponent<Camera>();
+                if (cam != null)
                 {
-                    mCam.orthographicSize = 1f;
+                    cam.orthographicSize = 1f;
                 }
             }
         }

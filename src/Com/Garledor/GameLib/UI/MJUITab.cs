@@ -18,9 +18,9 @@ namespace Com.Garledor.GameLib.UI
         {
             get
             {
-                bool b = tabPanel.gameObject.activeSelf;
-                Debug.LogWarning(tabPanel.name + " select : " + b);
-                return b;
+                bool selected = tabPanel.gameObject.activeSelf;
+                Debug.LogWarning(tabPanel.name + " select : " + selected);
+                return selected;
             }
         }
 
