@@ -35,8 +35,7 @@ namespace Com.Garledor.GameLib.UI
         {
             get
             {
-                int height = Mathf.Max(2, Screen.height);
-                return height;
+                return Mathf.Max(2, Screen.height);
             }
         }
 
