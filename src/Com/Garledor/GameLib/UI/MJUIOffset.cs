@@ -97,7 +97,7 @@ namespace Com.Garledor.GameLib.UI
         private void AdjustOffsetX()
         {
             // 根据设计屏幕算出来的参数  
-            float _posX = cacheS * Screen.width * (640.0f / Screen.height);
+            float _posX = cacheS * Screen.width * (bScreen.y / Screen.height);
             Vector3 _pos = transform.localPosition;
             _pos.x = _posX;
             transform.localPosition = _pos;
@@ -110,12 +110,12 @@ namespace Com.Garledor.GameLib.UI
             if (mWidget == null)
             {
                 Vector3 _scale = transform.localScale;
-                _scale.x = cacheWidth * (Screen.width / 960.0f) / (Screen.height / 640.0f);
+                _scale.x = cacheWidth * (Screen.width / bScreen.x) / (Screen.height / bScreen.y);
                 transform.localScale = _scale;
             }
             else
             {
-                _Widget.width = Mathf.FloorToInt((cacheWidth * (Screen.width / 960.0f) / ((Screen.height / 640.0f)))) + 4;
+                _Widget.width = Mathf.FloorToInt((cacheWidth * (Screen.width / bScreen.x) / ((Screen.height / bScreen.y)))) + 4;
             }
         }
 
@@ -126,15 +126,15 @@ namespace Com.Garledor.GameLib.UI
             {
                 Vector3 _scale = transform.localScale;
 
-                _scale.x = cacheWidth * (Screen.width / 960.0f) / (Screen.height / 640.0f);
-                _scale.y = cacheHeight * (Screen.width / 960.0f) / (Screen.height / 640.0f);
+                _scale.x = cacheWidth * (Screen.width / bScreen.x) / (Screen.height / bScreen.y);
+                _scale.y = cacheHeight * (Screen.width / bScreen.x) / (Screen.height / bScreen.y);
 
                 transform.localScale = _scale;
             }
             else
             {
-                _Widget.width = Mathf.FloorToInt((cacheWidth * (Screen.width / 960.0f) / ((Screen.height / 640.0f)))) + 4;
-                _Widget.height = Mathf.FloorToInt((cacheHeight * (Screen.width / 960.0f) / ((Screen.height / 640.0f)))) + 4;
+                _Widget.width = Mathf.FloorToInt((cacheWidth * (Screen.width / bScreen.x) / ((Screen.height / bScreen.y)))) + 4;
+                _Widget.height = Mathf.FloorToInt((cacheHeight * (Screen.width / bScreen.x) / ((Screen.height / bScreen.y)))) + 4;
             }
         }
 
