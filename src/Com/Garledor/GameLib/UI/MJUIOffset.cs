@@ -97,10 +97,10 @@ namespace Com.Garledor.GameLib.UI
         private void AdjustOffsetX()
         {
             // 根据设计屏幕算出来的参数  
-            float _scaleX = cacheS * Screen.width * (640.0f / Screen.height);
-            Vector3 _temp = transform.localPosition;
-            _temp.x = _scaleX;
-            transform.localPosition = _temp;
+            float _posX = cacheS * Screen.width * (bScreen.y / Screen.height);
+            Vector3 _pos = transform.localPosition;
+            _pos.x = _posX;
+            transform.localPosition = _pos;
         }
         /// <summary>
         /// Auto Adjust Scale  =>Cut The Edge Image of widget
@@ -110,12 +110,12 @@ namespace Com.Garledor.GameLib.UI
             if (mWidget == null)
             {
                 Vector3 _scale = transform.localScale;
-                _scale.x = cacheWidth * (Screen.width / 960.0f) / (Screen.height / 640.0f);
+                _scale.x = cacheWidth * (Screen.width / bScreen.x) / (Screen.height / bScreen.y);
                 transform.localScale = _scale;
             }
             else
             {
-                _Widget.width = Mathf.FloorToInt((cacheWidth * (Screen.width / 960.0f) / ((Screen.height / 640.0f)))) + 4;
+                _Widget.width = Mathf.FloorToInt((cacheWidth * (Screen.width / bScreen.x) / ((Screen.height / bScreen.y)))) + 4;
             }
         }
 
@@ -126,15 +126,15 @@ namespace Com.Garledor.GameLib.UI
             {
                 Vector3 _scale = transform.localScale;
 
-                _scale.x = cacheWidth * (Screen.width / 960.0f) / (Screen.height / 640.0f);
-                _scale.y = cacheHeight * (Screen.width / 960.0f) / (Screen.height / 640.0f);
+                _scale.x = cacheWidth * (Screen.width / bScreen.x) / (Screen.height / bScreen.y);
+                _scale.y = cacheHeight * (Screen.width / bScreen.x) / (Screen.height / bScreen.y);
 
                 transform.localScale = _scale;
             }
             else
             {
-                _Widget.width = Mathf.FloorToInt((cacheWidth * (Screen.width / 960.0f) / ((Screen.height / 640.0f)))) + 4;
-                _Widget.height = Mathf.FloorToInt((cacheHeight * (Screen.width / 960.0f) / ((Screen.height / 640.0f)))) + 4;
+                _Widget.width = Mathf.FloorToInt((cacheWidth * (Screen.width / bScreen.x) / ((Screen.height / bScreen.y)))) + 4;
+                _Widget.height = Mathf.FloorToInt((cacheHeight * (Screen.width / bScreen.x) / ((Screen.height / bScreen.y)))) + 4;
             }
         }
 

@@ -17,10 +17,10 @@ namespace Com.Garledor.GameLib.UI
             UICamera _cam = gameObject.GetComponentInChildren<UICamera>();
             if (_cam != null)
             {
-                Camera mCam = _cam.GetComponent<Camera>();
-                if (mCam != null)
+                Camera cam = _cam.GetComponent<Camera>();
+                if (cam != null)
                 {
-                    mCam.orthographicSize = 1f;
+                    cam.orthographicSize = 1f;
                 }
             }
         }
@@ -35,8 +35,7 @@ namespace Com.Garledor.GameLib.UI
         {
             get
             {
-                int height = Mathf.Max(2, Screen.height);
-                return height;
+                return Mathf.Max(2, Screen.height);
             }
         }
 
