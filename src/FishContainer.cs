@@ -176,10 +176,10 @@ public class FishContainer : MonoBehaviour {
     /// 鱼资源回收站
     /// </summary>
     public void FishRecycle(){
-        iTween iTween1 = gameObject.GetComponent<iTween>();
-        if (iTween1 != null)
+        iTween tween = gameObject.GetComponent<iTween>();
+        if (tween != null)
         {
-            Destroy(iTween1);
+            Destroy(tween);
         }
 
         if (haloGameObject != null)
@@ -249,10 +249,10 @@ public class FishContainer : MonoBehaviour {
 
         moveController.path = null;
         moveController.trace_type = 0;
-        iTween iTween1 = gameObject.GetComponent<iTween>();
-        if (iTween1 != null)
+        iTween tween = gameObject.GetComponent<iTween>();
+        if (tween != null)
         {
-            Destroy(iTween1);
+            Destroy(tween);
         }
 
         if (haloGameObject != null)

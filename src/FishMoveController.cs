@@ -142,11 +142,11 @@ public class FishMoveController : MonoBehaviour {
         if (path != null && path.Count >= 3)
         {
             prePosition = gameObject.transform.position;
-            iTween iTween1 = iTween.MoveTo(gameObject, iTween.Hash("path", path.ToArray(), "speed", xSpeed * 60, "orienttopath", false, "easetype", iTween.EaseType.linear,
+            iTween tween = iTween.MoveTo(gameObject, iTween.Hash("path", path.ToArray(), "speed", xSpeed * 60, "orienttopath", false, "easetype", iTween.EaseType.linear,
                "oncomplete", "OnCompleteFish"));
        
             fixDirection = true;
-            return iTween1;
+            return tween;
         }
         else
         {
@@ -163,9 +163,9 @@ public class FishMoveController : MonoBehaviour {
     {
         if (trace_type == 0 && moveEndPosition != Vector3.zero)
         {
-            iTween iTween1 = iTween.MoveTo(gameObject, iTween.Hash("x", moveEndPosition.x, "y", moveEndPosition.y, "speed", xSpeed * 60, "orienttopath", false, "easetype", iTween.EaseType.linear,
+            iTween tween = iTween.MoveTo(gameObject, iTween.Hash("x", moveEndPosition.x, "y", moveEndPosition.y, "speed", xSpeed * 60, "orienttopath", false, "easetype", iTween.EaseType.linear,
                "oncomplete", "OnCompleteFish"));
-            return iTween1;
+            return tween;
         }
         return null;
     }
@@ -181,10 +181,10 @@ public class FishMoveController : MonoBehaviour {
         path = null;
         trace_type = 0;
           
-        iTween iTween1 = gameObject.GetComponent<iTween>();
-        if (iTween1 != null)
+        iTween tween = gameObject.GetComponent<iTween>();
+        if (tween != null)
         {
-            Destroy(iTween1);
+            Destroy(tween);
         }
 
         if (fish_kind > 23)
@@ -206,19 +206,19 @@ public class FishMoveController : MonoBehaviour {
 
     public void StopFishMove()
     {
-        iTween iTween1 = gameObject.GetComponent<iTween>();
-        if (iTween1 != null)
+        iTween tween = gameObject.GetComponent<iTween>();
+        if (tween != null)
         {
-            iTween1.enabled = false;
+            tween.enabled = false;
         }
     }
 
     public void ContinuationFishMove()
     {
-        iTween iTween1 = gameObject.GetComponent<iTween>();
-        if (iTween1 != null)
+        iTween tween = gameObject.GetComponent<iTween>();
+        if (tween != null)
         {
-            iTween1.enabled = true;
+            tween.enabled = true;
         }
     }
 
