@@ -119,9 +119,9 @@ public class FishContainer : MonoBehaviour {
         {
             case 40:
                 {
-                    Material[] materi = renderer.materials;
-                    materi[1] = fishMaterial;
-                    renderer.materials = materi;
+                    Material[] materials = renderer.materials;
+                    materials[1] = fishMaterial;
+                    renderer.materials = materials;
 
                     break;
                 }

@@ -47,9 +47,9 @@ public class LYPYGameSpawnManager : SpawnManager
         GameObject result = Instance.Fetch("BulletContainer");
         if (result != null)
         {
-            BulletContainer instance = result.GetComponent<BulletContainer>();
-            instance.transform.localScale = Vector3.one;
-            return instance;
+            BulletContainer bullet = result.GetComponent<BulletContainer>();
+            bullet.transform.localScale = Vector3.one;
+            return bullet;
         }
         else
         {

@@ -49,13 +49,13 @@ public class NetController: MonoBehaviour
 	/// <summary>
 	/// 大炮用网的捕获
 	/// </summary>
-	public void StartBigFishNetCatchFish (int creatFishID,int finhKind)
+	public void StartBigFishNetCatchFish (int creatFishID,int fishKind)
 	{
 		// The fish that created the net always goes first and is not counted against
 		// MaxNumberOfFishOnce.
 		catchFishList.Clear();
 		catchFishList.Add(creatFishID);
-		NetCreatFishKind=finhKind;
+		NetCreatFishKind=fishKind;
 
 		if (char_id == myCharID) {
 			StartCoroutine (SendCatchBigFishNetCatchFish ());
