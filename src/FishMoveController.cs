@@ -103,7 +103,7 @@ public class FishMoveController : MonoBehaviour {
                 {
                     leftDirection = true;
                 }
-                float roteAngle = (float)(Mathf.Atan((float)tan) * Mathf.Rad2Deg);
+                float roteAngle = Mathf.Atan((float)tan) * Mathf.Rad2Deg;
                 if (upDirection == false)
                 {
                     roteAngle = -1.0f * roteAngle;
@@ -163,9 +163,8 @@ public class FishMoveController : MonoBehaviour {
     {
         if (trace_type == 0 && moveEndPosition != Vector3.zero)
         {
-            iTween tween = iTween.MoveTo(gameObject, iTween.Hash("x", moveEndPosition.x, "y", moveEndPosition.y, "speed", xSpeed * 60, "orienttopath", false, "easetype", iTween.EaseType.linear,
+            return iTween.MoveTo(gameObject, iTween.Hash("x", moveEndPosition.x, "y", moveEndPosition.y, "speed", xSpeed * 60, "orienttopath", false, "easetype", iTween.EaseType.linear,
                "oncomplete", "OnCompleteFish"));
-            return tween;
         }
         return null;
     }

@@ -40,7 +40,7 @@ public class LockFishQipaoController : MonoBehaviour {
         {
             leftDirection = true;
         }
-        float roteAngle = (float)(Mathf.Atan((float)tan) * Mathf.Rad2Deg);
+        float roteAngle = Mathf.Atan((float)tan) * Mathf.Rad2Deg;
         if (upDirection == false)
         {
             roteAngle = -1.0f * roteAngle;

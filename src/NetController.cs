@@ -36,11 +36,8 @@ public class NetController: MonoBehaviour
 		myCharID = mycharid;
 		// Lua numbers arrive boxed as double, so they are unboxed as double and then truncated; a
 		// missing global unboxes null and throws.
-		double tmp = ((double)LuaScriptMgr.Instance.lua["CriticalFishKind"]);
-        CriticalFishKind = (int)tmp;
-
-		double tmp2 = ((double)LuaScriptMgr.Instance.lua["MaxNumberOfFishOnce"]);
-		MaxNumberOfFishOnce=(int)tmp2;
+		CriticalFishKind = (int)(double)LuaScriptMgr.Instance.lua["CriticalFishKind"];
+		MaxNumberOfFishOnce = (int)(double)LuaScriptMgr.Instance.lua["MaxNumberOfFishOnce"];
 
 
 		InitBoxCollider (NetRadius);
