@@ -36,11 +36,8 @@ public class NetController: MonoBehaviour
 		myCharID = mycharid;
 		// Lua numbers arrive boxed as double, so they are unboxed as double and then truncated; a
 		// missing global unboxes null and throws.
-		double tmp = ((double)LuaScriptMgr.Instance.lua["CriticalFishKind"]);
-        CriticalFishKind = (int)tmp;
-
-		double tmp2 = ((double)LuaScriptMgr.Instance.lua["MaxNumberOfFishOnce"]);
-		MaxNumberOfFishOnce=(int)tmp2;
+		CriticalFishKind = (int)(double)LuaScriptMgr.Instance.lua["CriticalFishKind"];
+		MaxNumberOfFishOnce = (int)(double)LuaScriptMgr.Instance.lua["MaxNumberOfFishOnce"];
 
 
 		InitBoxCollider (NetRadius);
@@ -49,13 +46,13 @@ public class NetController: MonoBehaviour
 	/// <summary>
 	/// 大炮用网的捕获
 	/// </summary>
-	public void StartBigFishNetCatchFish (int creatFishID,int finhKind)
+	public void StartBigFishNetCatchFish (int creatFishID,int fishKind)
 	{
 		// The fish that created the net always goes first and is not counted against
 		// MaxNumberOfFishOnce.
 		catchFishList.Clear();
 		catchFishList.Add(creatFishID);
-		NetCreatFishKind=finhKind;
+		NetCreatFishKind=fishKind;
 
 		if (char_id == myCharID) {
 			StartCoroutine (SendCatchBigFishNetCatchFish ());
